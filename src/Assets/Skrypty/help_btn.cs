@@ -1,0 +1,61 @@
+using System;
+using UnityEngine;
+using Object = System.Object;
+
+[System.Serializable]
+public class help_btn : MonoBehaviour
+{
+    public GameObject kameraTlo;
+    public GameObject kameraUI;
+    public GameObject ObslugaOkien;
+    public GameObject oknoStatystyk;
+    public GameObject oknoPuste;
+    public GameObject oknoCredits;
+    public Color32 kolorUp;
+    public GUITexture przyciskStatow;
+    public GUITexture przyciskCredits;
+    #region Funkcje
+
+    public void Start()
+    {
+    }
+
+    
+    public void Update()
+    {
+    }
+
+    
+    public void OnMouseDown()
+    {
+        Dzialaj();
+    }
+
+    
+    public void Dzialaj()
+    {
+        Boolean jakojajkojest2 = true;
+        //Jeżeli jest zablokowana to nic nie rób
+        if (GetComponent<hover>().zablokowane)
+        {
+            return;
+        }
+        //Jeżeli kameraTło jest aktywny to
+        if (kameraTlo.GetComponent<pozycjaHelp>().enabled == jakojajkojest2)
+        {
+            //Wyłącz
+            kameraTlo.GetComponent<pozycjaHelp>().enabled = false;
+            //Powróć do centrum kuli naziemskiej
+            kameraTlo.GetComponent<cam_lookAtCamTlo>().StartCoroutine(kameraTlo.GetComponent<cam_lookAtCamTlo>().Wracaj());
+            //Wyłącz okno Help
+            ObslugaOkien.GetComponent<rozwojObslugaOkien>().noweOkno = oknoPuste;
+            //Wyłącz przyciski
+            przyciskStatow.GetComponent<hover>().StartCoroutine(przyciskStatow.GetComponent<hover>().Zablokuj());
+            if (przyciskCredits.gameObject.active)
+            {
+                przyciskCredits.GetComponent<hover>().StartCoroutine(przyciskCredits.GetComponent<hover>().Zablokuj());
+            }
+        }
+    }
+    #endregion
+}

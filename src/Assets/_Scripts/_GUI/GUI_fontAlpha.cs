@@ -1,0 +1,30 @@
+using UnityEngine;
+
+[System.Serializable]
+public class GUI_fontAlpha : MonoBehaviour
+{
+	public System.Collections.Generic.List<GameObject> lista;
+	public System.Collections.Generic.List<GameObject> listaMesh;
+	
+	// Use this for initialization
+	public void Start ()
+	{
+		for (int i = 0; i < lista.Count; i++) {
+			if (lista[i]) {
+				float alpha = 0.4f;
+				Color c = lista[i].guiText.material.color;
+				c.a = alpha;
+				lista[i].guiText.material.color = c;
+			}
+		}
+		
+		for (int j = 0; j < listaMesh.Count; j++) {
+			if (listaMesh[j]) {
+				float alpha = 0.5f;
+				Color c = listaMesh[j].renderer.material.color;
+				c.a = alpha;
+				listaMesh[j].renderer.material.color = c;
+			}
+		}
+	}
+}

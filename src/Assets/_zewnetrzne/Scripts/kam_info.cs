@@ -1,0 +1,37 @@
+using UnityEngine;
+
+public class kam_info : MonoBehaviour {
+
+    public Transform lvlPrefab;
+    public Transform wavePrefab;
+    public Transform bossPrefab;
+    // Use this for initialization
+	public virtual void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	public virtual void Update () {
+	
+	}
+    public virtual void NextLvl() {
+        Transform lvl = (Transform)Instantiate(lvlPrefab, transform.position, transform.rotation);
+        lvl.transform.parent = gameObject.transform;
+        lvl.transform.localPosition = new Vector3(0, 1, 4);
+    }
+
+    public virtual void NextWave() {
+        Transform lvl = (Transform)Instantiate(wavePrefab, transform.position, transform.rotation);
+        lvl.transform.parent = gameObject.transform;
+        lvl.transform.localPosition = new Vector3(0, 1, 4);
+    }
+    public virtual void Boss() {
+        Transform lvl = (Transform)Instantiate(bossPrefab, transform.position, transform.rotation);
+        lvl.transform.parent = gameObject.transform;
+        lvl.transform.localPosition = new Vector3(0, 0, 6f);
+    }
+
+	public virtual void Main () {
+	
+	}
+}

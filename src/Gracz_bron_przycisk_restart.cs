@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class weaponChangeClick : MonoBehaviour {
+	
+	public int bron;
+
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+	
+	//Funkcja  do kilkania w guziki na gui
+	void OnMouseDown(){
+		if(weaponChange.aktywnaBron != bron){
+			weaponChange.aktywnaBron = bron;
+			weaponChange.zmiana = true;
+		}
+	}
+}

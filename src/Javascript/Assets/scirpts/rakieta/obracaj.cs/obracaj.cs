@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class obracaj : MonoBehaviour
+{
+	public float rotacja;
+	public float speed = 0.05f;
+
+	void Start()
+	{ }
+
+	void FixedUpdate()
+	{
+		rotacja += speed;
+		if (rotacja >= 360)
+		{
+			rotacja = 360 - rotacja;
+		}
+		Vector3 katy = transform.localEulerAngles;
+		katy.z = rotacja;
+		transform.localEulerAngles = katy;
+		float g = (50 + (10 * Mathf.Sin(Time.time * 0.5f)));
+		Vector3 skala = transform.localScale;
+		skala.x = g;
+		transform.localScale = skala;
+		skala = transform.localScale;
+		skala.y = g;
+		transform.localScale = skala;
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class powerup_destroy : MonoBehaviour
+{
+	void Start()
+	{
+		Destroy(gameObject, Gracz1Stat.Znajdzki_CzasNaPlanszy);
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class next : MonoBehaviour
+{
+	
+	
+	public next ()
+	{
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

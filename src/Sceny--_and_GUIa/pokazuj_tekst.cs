@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class pokazujTekst : MonoBehaviour {
+
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,52 @@
+using UnityEngine;
+
+public class mob_bomb : MonoBehaviour {
+
+    public GameObject explosionPrefab;
+    public float radius = 500; //criterion
+    public float power = 300; //force
+    public Camera kamera;
+    public float silaTrzesienia=0.15f;
+    public float czasTrzesienia=0.2f;
+    private LayerMask maskMoby;
+    public Collider[] mobyWZasiegu;
+    public float zasiegObrazen = 2, obrazenia = 12; //damage
+
+    void Awake()
+    {
+        kamera = GameObject.FindWithTag("MainCamera").camera;
+        maskMoby = 1 << 11 | 1 << 9;
+        Destroy(gameObject, 11);
+    }
+
+    void OnTriggerEnter(Collider other)
+    {
+        if (other.gameObject.tag == "ground" || other.gameObject.tag == "Player")
+        {
+            Vector3 pos = transform.position;
+            //odpalanie wybuchu
+            Instantiate(explosionPrefab, pos + new Vector3(0, 0.2f, 0), Quaternion.identity);
+            mobyWZasiegu = Physics.OverlapSphere(pos, zasiegObrazen, maskMoby);
+            foreach (Collider mob in mobyWZasiegu)
+            {
+                float odlegl = 1 - (Vector3.Distance(mob.transform.position, pos) / zasiegObrazen);
+                if (odlegl > 0)
+                {
+                    if (mob && mob.tag != "Player")
+                    {
+                        zycieTilesa mobHealth = (zycieTilesa)mob.gameObject.GetComponent(typeof(zycieTilesa));
+                        mobHealth.StartCoroutine(mobHealth.odejmijZycie(obrazenia * odlegl, "bombaMoba"));
+                    }
+                    if (mob.tag == "Player")
+                    {
+                        healthBarPijaki gracz = (healthBarPijaki)mob.gameObject.GetComponent(typeof(healthBarPijaki));
+                        gracz.odejmijZycie(obrazenia * odlegl);
+                    }
+                }
+            }
+            //trzesienie kamery
+            ((KameraShake)kamera.GetComponent(typeof(KameraShake))).StartCoroutine(((KameraShake)kamera.GetComponent(typeof(KameraShake))).Shake(silaTrzesienia, czasTrzesienia));
+            Destroy(gameObject);
+        }
+    }
+}
