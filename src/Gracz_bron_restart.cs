@@ -110,7 +110,14 @@ public class weaponChange : MonoBehaviour {
 			celDynamit.active = false;
 	}
 	
-	void OdejmujCzasDuzychCooldownow(){}
+	void OdejmujCzasDuzychCooldownow(){
+		if(Gracz1Stat.shotgun_laduje) Gracz1Stat.shotgun_cooldownDuzy_timer -= Time.deltaTime;
+		if(Gracz1Stat.dynamit_laduje) Gracz1Stat.dynamit_cooldownDuzy_timer -= Time.deltaTime;
+		if(Gracz1Stat.dynamit_laduje && Gracz1Stat.dynamit_cooldownDuzy_timer <= 0){
+			Gracz1Stat.dynamit_laduje = false;
+			Gracz1Stat.dynamit_gotowy = true;
+		}
+	}
 	
 	void WyswietlLadowanie(){
 		if(Gracz1Stat.shotgun_laduje && aktywnaBron==2){
@@ -130,6 +137,7 @@ public class weaponChange : MonoBehaviour {
 	void Update () {
 		if(Time.timeScale == 0) return;
 		WyswietlLadowanie();
+		OdejmujCzasDuzychCooldownow();
 		if (Input.GetAxis ("Mouse ScrollWheel") != 0) {
 			aktywnaBron = (int)(aktywnaBron + Input.GetAxis ("Mouse ScrollWheel"));
 				if(aktywnaBron>=5) aktywnaBron=1;

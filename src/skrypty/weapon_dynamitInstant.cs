@@ -96,6 +96,8 @@ using UnityEngine;
 		Gracz1Stat.dynamit_iloscStrzalowPozostalo -- ;
 		
 			Gracz1Stat.dynamit_gotowy = false;
+			Gracz1Stat.dynamit_laduje = true;
+			Gracz1Stat.dynamit_cooldownDuzy_timer = Gracz1Stat.dynamit_cooldownDuzy;
 		
 		Object.Instantiate(dynamit, player.position + new Vector3(0, 0.2f, 0), transform.rotation);
 		

@@ -10,6 +10,7 @@ public class help_btn : MonoBehaviour
     public GameObject ObslugaOkien;
     public GameObject oknoStatystyk;
     public GameObject oknoPuste;
+    public GameObject oknoHelp;
     public GameObject oknoCredits;
     public Color32 kolorUp;
     public GUITexture przyciskStatow;
@@ -55,6 +56,13 @@ public class help_btn : MonoBehaviour
             {
                 przyciskCredits.GetComponent<hover>().StartCoroutine(przyciskCredits.GetComponent<hover>().Zablokuj());
             }
+        }
+        else
+        {
+            kameraTlo.GetComponent<pozycjaStatow>().enabled = false;
+            kameraTlo.GetComponent<pozycjaCredits>().enabled = false;
+            kameraTlo.GetComponent<pozycjaHelp>().enabled = true;
+            ObslugaOkien.GetComponent<rozwojObslugaOkien>().noweOkno = oknoHelp;
         }
     }
     #endregion

@@ -60,5 +60,7 @@ public class GUIweaponBomba : MonoBehaviour {
 	}
 	
 		public virtual void  Update (){
+	    if (Gracz1Stat.bomby_cooldown_timer < Gracz1Stat.bomby_cooldown) Gracz1Stat.bomby_cooldown_timer += Time.deltaTime;
+	    else Gracz1Stat.bomby_cooldown_ready = true;
 	}
 }

@@ -44,7 +44,7 @@ public class play_btn : MonoBehaviour {
 	}
 	
 	public virtual bool  WyzerujWartosci (){
-		GraczStats.time = 0f; 
+		GraczStats.time = 0; 
 		GraczStats.killed = 0;
 		GraczStats.combo = 0;
 		

@@ -1,0 +1,257 @@
+// Stand-in for the Unity engine (UnityEngine): drawing and sound keep their state only (nothing is drawn or played):
+// renderers, materials, textures, GUI elements, cameras, the screen, audio, animation and particles. Not Unity.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public class Texture : Object { public int width = 1, height = 1; }
+	public class Texture2D : Texture
+	{
+		public Texture2D(int width, int height) { this.width = width; this.height = height; }
+	}
+	public class Font : Object { }
+	public class Shader : Object { public bool isSupported = true; }
+	public class Mesh : Object { }
+
+	public class Material : Object
+	{
+		public Color color = Color.white;
+		public Texture mainTexture;
+		public Vector2 mainTextureOffset;
+		public Material() { }
+		public Material(Material source) { color = source.color; mainTexture = source.mainTexture; }
+		public void SetTextureOffset(string property, Vector2 offset) { mainTextureOffset = offset; }
+		public void SetColor(string property, Color c) { color = c; }
+		public Shader shader = new Shader();
+	}
+
+	public class Renderer : Component
+	{
+		Material mat;
+		public bool enabled = true;
+		public Material sharedMaterial;
+		public bool castShadows, receiveShadows;
+		// Like Unity, reading `material` gives this renderer its own copy of the shared material.
+		public Material material
+		{
+			get
+			{
+				if (mat == null) mat = sharedMaterial != null ? new Material(sharedMaterial) : new Material();
+				return mat;
+			}
+			set { mat = value; }
+		}
+	}
+	public class MeshRenderer : Renderer { }
+	public class SkinnedMeshRenderer : Renderer { }
+	public class LineRenderer : Renderer
+	{
+		public bool useWorldSpace = true;
+		public Vector3[] positions = new Vector3[2];
+		public void SetVertexCount(int count) { Array.Resize(ref positions, count); }
+		public void SetPosition(int index, Vector3 position) { positions[index] = position; }
+		public void SetWidth(float start, float end) { }
+		public void SetColors(Color start, Color end) { }
+	}
+
+	public class GUIElement : Behaviour
+	{
+		internal virtual Rect GetScreenRect() { return new Rect(); }
+		public bool HitTest(Vector3 screenPosition) { return GetScreenRect().Contains(screenPosition); }
+	}
+
+	public class GUITexture : GUIElement
+	{
+		public Color color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
+		public Texture texture;
+		public Rect pixelInset;
+		// Position is the viewport point of the transform; the inset is in pixels from it, the scale adds screen size.
+		internal override Rect GetScreenRect()
+		{
+			Vector3 p = transform.position, s = transform.localScale;
+			float w = s.x * Screen.width, h = s.y * Screen.height;
+			return new Rect(p.x * Screen.width - w / 2 + pixelInset.x, p.y * Screen.height - h / 2 + pixelInset.y, w + pixelInset.width, h + pixelInset.height);
+		}
+	}
+
+	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+	public enum TextAlignment { Left, Center, Right }
+
+	public class GUIText : GUIElement
+	{
+		public string text = "";
+		public Material material = new Material();
+		public Font font;
+		public int fontSize;
+		public Vector2 pixelOffset;
+		public TextAnchor anchor = TextAnchor.UpperLeft;
+		public TextAlignment alignment;
+		public Color color = Color.white;
+		internal override Rect GetScreenRect()
+		{
+			Vector3 p = transform.position;
+			float size = fontSize > 0 ? fontSize : 16, w = Math.Max(1, (text ?? "").Length) * size * 0.6f;
+			return new Rect(p.x * Screen.width + pixelOffset.x, p.y * Screen.height + pixelOffset.y - size, w, size);
+		}
+	}
+
+	public static class Screen
+	{
+		public static int width = 1024, height = 768;
+		public static bool showCursor = true, lockCursor;
+	}
+
+	public enum DepthTextureMode { None, Depth, DepthNormals }
+	public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
+
+	public class Camera : Behaviour
+	{
+		public float fieldOfView = 60f, nearClipPlane = 0.3f, farClipPlane = 1000f;
+		public Color backgroundColor = Color.black;
+		public DepthTextureMode depthTextureMode;
+		public CameraClearFlags clearFlags = CameraClearFlags.Skybox;
+		public float fov { get { return fieldOfView; } set { fieldOfView = value; } }
+
+		public static Camera main
+		{
+			get
+			{
+				foreach (GameObject go in GameObject.FindGameObjectsWithTag("MainCamera"))
+				{
+					Camera c = go.GetComponent<Camera>();
+					if (c && c.enabled) return c;
+				}
+				return null;
+			}
+		}
+
+		float Focal { get { return Screen.height / 2f / Mathf.Tan(fieldOfView * Mathf.Deg2Rad / 2f); } }
+
+		// A simple perspective camera looking along its forward axis.
+		public Vector3 WorldToScreenPoint(Vector3 p)
+		{
+			Vector3 l = transform.InverseTransformDirection(p - transform.position);
+			float z = l.z == 0f ? 0.0001f : l.z;
+			return new Vector3(Screen.width / 2f + l.x * Focal / z, Screen.height / 2f + l.y * Focal / z, l.z);
+		}
+		public Ray ScreenPointToRay(Vector3 s)
+		{
+			Vector3 d = new Vector3(s.x - Screen.width / 2f, s.y - Screen.height / 2f, Focal);
+			return new Ray(transform.position, transform.TransformDirection(d).normalized);
+		}
+		public Vector3 WorldToViewportPoint(Vector3 p)
+		{
+			Vector3 s = WorldToScreenPoint(p);
+			return new Vector3(s.x / Screen.width, s.y / Screen.height, s.z);
+		}
+		public Vector3 ScreenToWorldPoint(Vector3 s) { Ray r = ScreenPointToRay(s); return r.origin + r.direction * s.z; }
+	}
+
+	public class Light : Behaviour
+	{
+		public Color color = Color.white;
+		public float intensity = 1f, range = 10f;
+	}
+
+	public static class RenderSettings
+	{
+		public static bool fog;
+		public static Color fogColor = Color.grey;
+		public static float fogDensity = 0.01f, fogStartDistance, fogEndDistance = 300f;
+		public static Color ambientLight = Color.grey;
+	}
+
+	public static class GUI
+	{
+		public static Color color = Color.white;
+		public static int depth;
+		public static void BeginGroup(Rect position) { }
+		public static void EndGroup() { }
+		public static void DrawTexture(Rect position, Texture image) { }
+		public static void Label(Rect position, string text) { }
+		public static void Box(Rect position, string text) { }
+		public static bool Button(Rect position, string text) { return false; }
+	}
+
+	public static class Gizmos
+	{
+		public static Color color;
+		public static void DrawWireSphere(Vector3 center, float radius) { }
+		public static void DrawLine(Vector3 from, Vector3 to) { }
+	}
+
+	public class AudioClip : Object { public float length; }
+
+	public class AudioSource : Behaviour
+	{
+		public AudioClip clip;
+		public float volume = 1f, pitch = 1f;
+		public bool loop, mute, playOnAwake = true, ignoreListenerVolume;
+		public int playCount;
+		public AudioClip lastOneShot;
+		bool playing;
+		public bool isPlaying { get { return playing && !AudioListener.pause; } }
+		public void Play() { playing = true; playCount++; }
+		public void Stop() { playing = false; }
+		public void Pause() { playing = false; }
+		public void PlayOneShot(AudioClip c) { lastOneShot = c; playCount++; }
+		public void PlayOneShot(AudioClip c, float volumeScale) { PlayOneShot(c); }
+	}
+
+	public class AudioListener : Behaviour
+	{
+		public static float volume = 1f;
+		public static bool pause;
+	}
+
+	public class AnimationClip : Object { public float length = 1f; }
+	public class AnimationState
+	{
+		public float speed = 1f, time, length = 1f;
+		public AnimationClip clip;
+		public string name;
+		public static implicit operator bool(AnimationState s) { return s != null; }
+	}
+	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+
+	public class Animation : Behaviour
+	{
+		public AnimationClip clip;
+		public WrapMode wrapMode;
+		public bool playAutomatically = true;
+		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
+		public string playing;
+		// A state exists for each clip added to the animation (or its default clip).
+		public AnimationState this[string name]
+		{
+			get
+			{
+				AnimationState s;
+				if (!states.TryGetValue(name, out s) && clip != null && clip.name == name) AddClip(clip, name);
+				return states.TryGetValue(name, out s) ? s : null;
+			}
+		}
+		public void AddClip(AnimationClip c, string name) { states[name] = new AnimationState { name = name, clip = c }; }
+		public bool Play() { playing = clip != null ? clip.name : ""; return true; }
+		public bool Play(string name) { playing = name; return true; }
+		public void CrossFade(string name) { playing = name; }
+		public void Stop() { playing = null; }
+		public bool isPlaying { get { return playing != null; } }
+		public bool IsPlaying(string name) { return playing == name; }
+	}
+
+	public class ParticleSystem : Component
+	{
+		public float emissionRate = 10f, startSpeed = 5f, startSize = 1f, startLifetime = 5f, duration = 5f, playbackSpeed = 1f;
+		public Color startColor = Color.white;
+		public bool enableEmission = true, loop = true, playOnAwake = true;
+		bool playing;
+		public int emitted;
+		public bool isPlaying { get { return playing; } }
+		public void Play() { playing = true; }
+		public void Stop() { playing = false; }
+		public void Pause() { playing = false; }
+		public void Emit(int count) { emitted += count; }
+	}
+}
