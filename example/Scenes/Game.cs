@@ -340,6 +340,7 @@ public static class GameScene
 		GameObject dynamit = Prefab("dynamit", null, 2);
 		dynamit.AddComponent<MeshRenderer>();
 		Trigger(dynamit, 0.3f, new Vector3(0f, 0.3f, 0f));
+		Kinematyczny(dynamit);
 		weapon_dynamit wd = dynamit.AddComponent<weapon_dynamit>();
 		wd.explosionPrefab = wybuch;
 		wd.wybuchDynamitu = Dzwiek("wybuchDynamitu");
@@ -374,6 +375,7 @@ public static class GameScene
 		s1.kula = kula;
 		s1.wystrzalPrefab = wystrzal;
 		s1.AmmoShotgun = ammoShotgun;
+		s1.enabled = false;
 		wShotgun.SetActive(false);
 
 		GameObject wTesla = Obj("Weapon_Tesla", null, start);
@@ -603,7 +605,7 @@ public static class GameScene
 		mz.odlegloscAtaku = 1f;
 
 		GameObject bos = Mob("mob_MrPatato", 3000f, 14, true, false);
-		bos.transform.position = start + new Vector3(0f, 1f, 0f);
+		bos.transform.position = start + new Vector3(4f, 1f, 4f);
 		BoxCollider bb = bos.GetComponent<BoxCollider>();
 		bb.size = new Vector3(2f, 2.5f, 2f);
 		bb.center = new Vector3(0f, 1.25f, 0f);
@@ -800,7 +802,7 @@ public static class GameScene
 
 	static tut_q_zabij Cel(GameObject krok, string name, Vector3 gdzie, float promien, string co, KeyCode klawisz, GameObject gracz, scr_tutNowy st)
 	{
-		GameObject c = Obj(name, krok.transform, start + gdzie);
+		GameObject c = Obj(name, krok.transform, gdzie);
 		c.AddComponent<MeshRenderer>();
 		Trigger(c, promien, Vector3.zero);
 		c.AddComponent<LineRenderer>();
@@ -874,7 +876,7 @@ public static class GameScene
 		if (tag != null) go.tag = tag;
 		go.layer = layer;
 		go.transform.parent = parent;
-		go.transform.position = pos;
+		go.transform.localPosition = pos;
 		return go;
 	}
 

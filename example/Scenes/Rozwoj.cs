@@ -15,6 +15,8 @@ public static class RozwojScene
 		typeof(Bomby_bar), typeof(Shotgun_bar), typeof(Tesla_bar), typeof(Dynamit_bar),
 	};
 
+	static GameObject kameraTlo, obsluga, puste, staty, credits, statyBtn, creditsBtn;
+
 	public static void Build()
 	{
 		new GameObject("GraczRozwoj").AddComponent<GraczRozwoj>();
@@ -27,7 +29,7 @@ public static class RozwojScene
 
 		GameObject pijaka = new GameObject("pijaka");
 		pijaka.transform.position = new Vector3(0f, -60f, -960f);
-		GameObject kameraTlo = new GameObject("kameraTlo");
+		kameraTlo = new GameObject("kameraTlo");
 		kameraTlo.tag = "MainCamera";
 		kameraTlo.transform.position = new Vector3(0f, -59.7f, -978.5f);
 		kameraTlo.AddComponent<Camera>();
@@ -36,12 +38,12 @@ public static class RozwojScene
 		kameraTlo.AddComponent<pozycjaHelp>().enabled = false;
 		kameraTlo.AddComponent<pozycjaCredits>().enabled = false;
 
-		GameObject puste = Okno("okno_puste", true);
-		GameObject staty = Okno("okno_statystyk", false);
-		GameObject credits = Okno("okno_credits", false);
+		puste = Okno("okno_puste", true);
+		staty = Okno("okno_statystyk", false);
+		credits = Okno("okno_credits", false);
 		GameObject help = Okno("okno_help", false);
 
-		GameObject obsluga = new GameObject("ObslugaOkien");
+		obsluga = new GameObject("ObslugaOkien");
 		rozwojObslugaOkien oo = obsluga.AddComponent<rozwojObslugaOkien>();
 		oo.oknoStatystyk = staty;
 		oo.pusteOkno = puste;
@@ -66,8 +68,8 @@ public static class RozwojScene
 		pow.ile1 = 0f;
 		pow.ile2 = 0.01f;
 
-		GameObject statyBtn = Gui("stats_btn", null, 20, 320, 160, 60);
-		GameObject creditsBtn = Gui("credits_btn", null, 20, 240, 160, 60);
+		statyBtn = Gui("stats_btn", null, 20, 320, 160, 60);
+		creditsBtn = Gui("credits_btn", null, 20, 240, 160, 60);
 		GameObject helpBtn = Gui("help_btn", null, 20, 160, 160, 60);
 
 		stats_btn sb = statyBtn.AddComponent<stats_btn>();
@@ -116,15 +118,17 @@ public static class RozwojScene
 		pl.guiTextOBW = Tekst("a_points_left_OBW", null, 20, 660, "");
 		pl.przyciskUpgradu = sb;
 
-		Statystyki(staty, statyBtn, creditsBtn, kameraTlo, obsluga, puste, credits);
-		Zamknij("zamknij_credits", credits, 680, 690, statyBtn, creditsBtn, kameraTlo, obsluga, staty, puste, credits);
+		Statystyki();
+		Zamknij("zamknij_credits", credits);
 		Tekst("credits", credits.transform, 260, 640, "Credits");
-		Zamknij("zamknij_help", help, 680, 690, statyBtn, creditsBtn, kameraTlo, obsluga, staty, puste, credits);
+		Zamknij("zamknij_help", help);
 		Tekst("help1", help.transform, 260, 640, "Run around (W, A, S, D) and jump (spacebar)");
 		Tekst("help2", help.transform, 260, 610, "Left mouse button uses the weapon");
 		Tekst("help3", help.transform, 260, 580, "P or Escape pauses the game");
 
 		Questy();
+
+		new GameObject("blokStron").AddComponent<blokStron>().napis = Tekst("napis_blokady", null, 300, 400, "").gameObject;
 	}
 
 	static void Muzyka()
@@ -141,7 +145,7 @@ public static class RozwojScene
 		m.AddComponent<musicPlayer_wlacz>();
 	}
 
-	static void Statystyki(GameObject staty, GameObject statyBtn, GameObject creditsBtn, GameObject kameraTlo, GameObject obsluga, GameObject puste, GameObject credits)
+	static void Statystyki()
 	{
 		GUIText opis = Tekst("opis", staty.transform, 260, 120, "Add points");
 		GUIText opisOBW = Tekst("opisOBW", staty.transform, 260, 120, "Add points");
@@ -182,7 +186,7 @@ public static class RozwojScene
 			Opis(pl, opis, opisOBW);
 		}
 
-		Zamknij("zamknij_statystyki", staty, 680, 690, statyBtn, creditsBtn, kameraTlo, obsluga, staty, puste, credits);
+		Zamknij("zamknij_statystyki", staty);
 	}
 
 	static Transform Bonus(string name, Transform grupa, float y, Texture2D tex, GUIText opis, GUIText opisOBW)
@@ -201,9 +205,9 @@ public static class RozwojScene
 		o.opisOBW = opisOBW;
 	}
 
-	static void Zamknij(string name, GameObject okno, float x, float y, GameObject statyBtn, GameObject creditsBtn, GameObject kameraTlo, GameObject obsluga, GameObject staty, GameObject puste, GameObject credits)
+	static void Zamknij(string name, GameObject okno)
 	{
-		GameObject z = Gui(name, okno.transform, x, y, 24, 24);
+		GameObject z = Gui(name, okno.transform, 680, 690, 24, 24);
 		zamknijOkno zo = z.AddComponent<zamknijOkno>();
 		zo.kameraTlo = kameraTlo;
 		zo.ObslugaOkien = obsluga;

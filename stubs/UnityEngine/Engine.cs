@@ -61,16 +61,12 @@ namespace UnityEngine
 			if (initialStatics == null)
 			{
 				initialStatics = new Dictionary<FieldInfo, object>();
-				foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+				foreach (Type t in Assembly.Load("Assembly-CSharp").GetTypes())
 				{
-					if (a.GetName().Name != "Assembly-CSharp") continue;
-					foreach (Type t in a.GetTypes())
-					{
-						if (t.IsGenericTypeDefinition) continue;
-						System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(t.TypeHandle);
-						foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-							if (!f.IsLiteral && !f.IsInitOnly) initialStatics[f] = Copy(f.GetValue(null));
-					}
+					if (t.IsGenericTypeDefinition) continue;
+					System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(t.TypeHandle);
+					foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+						if (!f.IsLiteral && !f.IsInitOnly) initialStatics[f] = Copy(f.GetValue(null));
 				}
 			}
 			foreach (KeyValuePair<FieldInfo, object> p in initialStatics) p.Key.SetValue(null, Copy(p.Value));
@@ -436,6 +432,7 @@ namespace UnityEngine
 					if (c is MonoBehaviour && Awake(c)) Wake((MonoBehaviour)c);
 			foreach (MonoBehaviour mb in behaviours.ToArray())
 				if (mb.awoken && !mb.destroyed && mb.gameObject.activeInHierarchy) Call(mb, "OnLevelWasLoaded", Application.loadedLevel, false);
+			ProcessDestroys(); // objects destroyed in Awake are gone before the first Start, as in Unity's loading frame
 		}
 
 		// ---- the frame ----

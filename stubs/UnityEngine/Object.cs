@@ -66,7 +66,6 @@ namespace UnityEngine
 		internal bool activeSelfState = true;
 		internal bool keep;
 		internal bool prefab;
-		internal bool awoken;
 		Transform tr;
 		public string tag = "Untagged";
 		public int layer;

@@ -212,7 +212,7 @@ namespace UnityEngine
 		public const int DefaultRaycastLayers = ~(1 << 2);
 		public const int AllLayers = -1;
 		static readonly bool[,] ignored = new bool[32, 32];
-		static readonly HashSet<long> touching = new HashSet<long>();
+		static readonly HashSet<long> touching = new HashSet<long>(), resting = new HashSet<long>();
 		static readonly Dictionary<int, Collider> byId = new Dictionary<int, Collider>();
 
 		public static void IgnoreLayerCollision(int a, int b) { IgnoreLayerCollision(a, b, true); }
@@ -247,6 +247,7 @@ namespace UnityEngine
 
 		internal static void Step(float dt)
 		{
+			resting.Clear();
 			foreach (GameObject go in Engine.Live())
 			{
 				Rigidbody rb = go.rigidbody;
@@ -254,10 +255,14 @@ namespace UnityEngine
 				if (rb.useGravity) rb.velocity += gravity * dt;
 				if (rb.drag > 0) rb.velocity *= Mathf.Clamp01(1f - rb.drag * dt);
 				Vector3 before = go.transform.position;
-				go.transform.position += rb.velocity * dt;
 				Collider own = go.collider;
-				if (own != null && own.Active && !own.isTrigger && Blocking(own) != null)
+				bool solid = own != null && own.Active && !own.isTrigger;
+				Collider stuck = solid ? Blocking(own) : null; // already inside it (spawned there): it does not hold the body
+				go.transform.position += rb.velocity * dt;
+				Collider blocker = solid ? Blocking(own) : null;
+				if (blocker != null && blocker != stuck)
 				{
+					resting.Add(Key(own, blocker)); // stopped against it: the two touch, as a body resting on the ground does
 					go.transform.position = before;
 					rb.velocity = Vector3.zero;
 				}
@@ -279,7 +284,7 @@ namespace UnityEngine
 				if (!Moves(a)) continue;
 				foreach (Collider b in all)
 				{
-					if (b == a || (Moves(b) && b.GetInstanceID() < a.GetInstanceID()) || Ignores(a, b) || !a.Touches(b)) continue;
+					if (b == a || (Moves(b) && b.GetInstanceID() < a.GetInstanceID()) || Ignores(a, b) || !(a.Touches(b) || resting.Contains(Key(a, b)) || resting.Contains(Key(b, a)))) continue;
 					if (!a.isTrigger && !b.isTrigger && (a is CharacterController || b is CharacterController)) continue;
 					long k = Key(a, b);
 					now.Add(k);
