@@ -139,7 +139,7 @@ public class weaponChange : MonoBehaviour {
 		WyswietlLadowanie();
 		OdejmujCzasDuzychCooldownow();
 		if (Input.GetAxis ("Mouse ScrollWheel") != 0) {
-			aktywnaBron = (int)(aktywnaBron + Input.GetAxis ("Mouse ScrollWheel"));
+			aktywnaBron = aktywnaBron + (int)Mathf.Sign(Input.GetAxis ("Mouse ScrollWheel"));
 				if(aktywnaBron>=5) aktywnaBron=1;
 				else if(aktywnaBron<=0) aktywnaBron=4;
 			zmiana = true;

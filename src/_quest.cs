@@ -213,6 +213,8 @@ public class _quest : UnityEngine.MonoBehaviour {
 
     public virtual void  q1_dodaj ()
     {
+        if (_questStat.q1 != 1)
+            return;
         _questStat.q1_liczba++;
         if (_questStat.q1_liczba >= _questStat.q1_liczba_max) {
             _questStat.q1 = 2;

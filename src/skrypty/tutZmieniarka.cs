@@ -31,6 +31,7 @@ public class tutZmieniarka : MonoBehaviour
 			rzeczyDoWylaczenia [i].SetActiveRecursively (false);
 		}
 		odpalonyTut = false;
+		Gracz1Stat.tutorialNowy = false;
 	}
 	
 	public virtual void Main()

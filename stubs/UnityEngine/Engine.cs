@@ -44,6 +44,7 @@ namespace UnityEngine
 			Engine.pendingDestroy.Clear();
 			Engine.pendingLevel = null;
 			Time.Reset();
+			Random.seed = 1;
 			Input.Reset();
 			Errors.Clear();
 			Application.Reset();
@@ -142,10 +143,11 @@ namespace UnityEngine
 		internal static readonly List<Invocation> invokes = new List<Invocation>();
 		internal static readonly List<KeyValuePair<Object, float>> pendingDestroy = new List<KeyValuePair<Object, float>>();
 		internal static string pendingLevel;
+		internal static int version;
 		static bool inFrame;
 		static int building;
 		static GameObject hovered, pressed;
-		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<Type, Dictionary<string, MethodInfo>> methods = new Dictionary<Type, Dictionary<string, MethodInfo>>();
 
 		internal class Invocation
 		{
@@ -158,16 +160,20 @@ namespace UnityEngine
 
 		internal static IEnumerable<GameObject> Live()
 		{
-			foreach (GameObject go in objects.ToArray())
+			for (int i = 0; i < objects.Count; i++)
+			{
+				GameObject go = objects[i];
 				if (!go.destroyed && !IsPrefab(go)) yield return go;
+			}
 		}
 
-		internal static void Register(GameObject go) { objects.Add(go); }
+		internal static void Register(GameObject go) { objects.Add(go); version++; }
 
 		static bool Awake(Component c) { return building == 0 && !IsPrefab(c.gameObject) && c.gameObject.activeInHierarchy; }
 
 		internal static void ComponentAdded(Component c)
 		{
+			version++;
 			MonoBehaviour mb = c as MonoBehaviour;
 			if (mb == null) return;
 			behaviours.Add(mb);
@@ -249,13 +255,14 @@ namespace UnityEngine
 
 		internal static MethodInfo Method(Type type, string name)
 		{
-			string key = type.FullName + ":" + name;
+			Dictionary<string, MethodInfo> byName;
+			if (!methods.TryGetValue(type, out byName)) methods[type] = byName = new Dictionary<string, MethodInfo>();
 			MethodInfo m;
-			if (methods.TryGetValue(key, out m)) return m;
+			if (byName.TryGetValue(name, out m)) return m;
 			for (Type t = type; t != null && m == null && t != typeof(MonoBehaviour); t = t.BaseType)
 				foreach (MethodInfo mi in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 					if (mi.Name == name && mi.GetParameters().Length <= 1) { m = mi; break; }
-			methods[key] = m;
+			byName[name] = m;
 			return m;
 		}
 
@@ -377,6 +384,7 @@ namespace UnityEngine
 
 		internal static void DestroyNow(Object obj)
 		{
+			version++;
 			GameObject go = obj as GameObject;
 			if (go != null)
 			{

@@ -325,6 +325,7 @@ namespace UnityEngine
 				if (parentT != null) parentT.children.Remove(this);
 				parentT = value;
 				if (value != null) value.children.Add(this);
+				Engine.version++;
 				position = p;
 				rotation = r;
 			}

@@ -220,14 +220,21 @@ namespace UnityEngine
 		public static bool GetIgnoreLayerCollision(int a, int b) { return ignored[a, b]; }
 		internal static void ResetLayers() { Array.Clear(ignored, 0, ignored.Length); touching.Clear(); byId.Clear(); }
 
+		static readonly List<Collider> colliders = new List<Collider>();
+		static int collidersVersion = -1;
+
+		// The scene's colliders are listed again only when objects or components come or go.
 		internal static List<Collider> All()
 		{
-			List<Collider> list = new List<Collider>();
-			foreach (GameObject go in Engine.Live())
-				if (go.activeInHierarchy)
+			if (collidersVersion != Engine.version)
+			{
+				colliders.Clear();
+				foreach (GameObject go in Engine.Live())
 					foreach (Component c in go.components)
-						if (c is Collider && ((Collider)c).Active) list.Add((Collider)c);
-			return list;
+						if (c is Collider) colliders.Add((Collider)c);
+				collidersVersion = Engine.version;
+			}
+			return colliders.FindAll(c => c.Active);
 		}
 
 		static bool Ignores(Collider a, Collider b) { return ignored[a.gameObject.layer, b.gameObject.layer]; }

@@ -21,6 +21,17 @@ public abstract class GameTest : IDisposable
 		Host.Frame();
 	}
 
+	// From the menu through Play into the arena, as a player at that level who has seen the comic.
+	protected static void StartGame(int lvl)
+	{
+		PlayerPrefs.SetInt("lvl", lvl);
+		PlayerPrefs.SetInt("pokazujHistorie", 4);
+		Load("Rozwoj");
+		Host.Wait(0.5f);
+		Host.Tap(KeyCode.Return);
+		Host.Wait(2f);
+	}
+
 	public void Dispose()
 	{
 		Host.Reset(null);

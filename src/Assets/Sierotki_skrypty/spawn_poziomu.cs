@@ -194,7 +194,7 @@ public class spawnPoziomu : MonoBehaviour
 			    listaHexow.Add(hex.gameObject);
 			}
 		}
-		GameObject wylosown = (GameObject)listaHexow[UnityEngine.Random.Range(0, listaHexow.Count-1)];
+		GameObject wylosown = (GameObject)listaHexow[UnityEngine.Random.Range(0, listaHexow.Count)];
 		return jak == "go" ? (object)wylosown.transform : wylosown.transform.position;
 	}
 

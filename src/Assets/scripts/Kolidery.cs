@@ -72,7 +72,7 @@ public class Kolidery : MonoBehaviour {
 						typeof(tworzDzwiek)) as tworzDzwiek;
 		zycieGracza = (GetComponent(typeof(healthBarPijaki)) as healthBarPijaki);
 		__quest = GameObject.FindGameObjectWithTag("_questy").GetComponent(typeof(_quest)) as _quest;
-		if (GraczRozwoj.buffy_pkt>=GraczRozwoj.buffy_bonus3) ico_ressurection.gameObject.active =true; else ico_ressurection.gameObject.active =false;
+		if (GraczRozwoj.buffy_pkt>=GraczRozwoj.buffy_bonus3) luck_bonus3 =true; else luck_bonus3 =false;
 		if (GraczRozwoj.zycie_pkt>=GraczRozwoj.zycie_bonus3) ico_ressurection.gameObject.active =true; else ico_ressurection.gameObject.active =false;
 		if (GraczRozwoj.zycie_pkt>=GraczRozwoj.zycie_bonus2) zycie_bonus2 = true; else zycie_bonus2 = false;
 		if (GraczRozwoj.zycie_pkt>=GraczRozwoj.zycie_bonus1) zycie_bonus1 = true; else zycie_bonus1 = false;
@@ -269,7 +269,7 @@ public class Kolidery : MonoBehaviour {
 			
 			//bonus z rozwoju
 			if (zycie_bonus2) {
-				Gracz1Stat.zycie += Gracz1Stat.zycie_max*0.05f;
+				Gracz1Stat.zycie += Gracz1Stat.zycie_maxIlosc*0.05f;
 				if (Gracz1Stat.zycie>Gracz1Stat.zycie_maxIlosc) Gracz1Stat.zycie = Gracz1Stat.zycie_maxIlosc;
 				zycieGracza.UaktualnijPasekZycia();
 			}

@@ -154,7 +154,8 @@ public class weapon_tesla1 : MonoBehaviour {
         	if (hexElem.gameObject.GetComponent<zycieTilesa>().zniszczony || !hexElem) continue;
 			float dystans = Vector3.Distance(hexElem.transform.position, miejsce); 
 			if (dystans <= (Gracz1Stat.bomby_zasieg+powiekszanieWybuchu)*0.75f) damageFraction = 1;
-			else if (dystans <= (Gracz1Stat.bomby_zasieg+powiekszanieWybuchu)) damageFraction = 1 - (dystans - (Gracz1Stat.bomby_zasieg+powiekszanieWybuchu)*0.75f /((Gracz1Stat.bomby_zasieg+powiekszanieWybuchu)*0.75f));
+			else if (dystans <= (Gracz1Stat.bomby_zasieg+powiekszanieWybuchu)) damageFraction = 1 - (dystans - (Gracz1Stat.bomby_zasieg+powiekszanieWybuchu)*0.75f) /((Gracz1Stat.bomby_zasieg+powiekszanieWybuchu)*0.75f);
+			else damageFraction = 0;
 			if (damageFraction <= 0) continue;
 			if (hexElem) {
 				zycieTilesa skryptHexa = hexElem.gameObject.GetComponent<zycieTilesa>();
@@ -191,7 +192,7 @@ public class weapon_tesla1 : MonoBehaviour {
 	 
 	IEnumerator DoElectricArc() {
         yield return StartCoroutine(Laser());
-        if (wybranyMob)
+        if (wybranyMob && wybranyMob.GetComponent<healthBarMoba>())
         {
         	healthBarMoba skryptZycia = wybranyMob.gameObject.GetComponent<healthBarMoba>();
         	skryptZycia.StartCoroutine(skryptZycia.odejmijZycie(Gracz1Stat.tesla_sila_obrazenia, "tesla"));

@@ -97,7 +97,7 @@ public class zadajObrazenia : MonoBehaviour
 								continue;
 							}
 						}
-						float dystans2 = default(float);
+						float dystans2 = Vector3.Distance(array[i].transform.position, miejsce);
 						RaycastHit[] hits = Physics.RaycastAll(transform.position, array[i].transform.position - miejsce, Gracz1Stat.bomby_zasieg, (int)mask);
 						if (hits.Length > 0)
 						{

@@ -32,7 +32,7 @@ public class GUI_combo : MonoBehaviour
 		ileSekund = Gracz1Stat.ileSekundCombo;
 		
 		if(GraczRozwoj.buffy_pkt >= GraczRozwoj.buffy_bonus2){
-			ileSekund = ileSekund * 2;
+			ileSekund = Gracz1Stat.ileSekundCombo = ileSekund * 2;
 		}
 		
 		InvokeRepeating("ZmniejszajCombo", 0.1f, czestotliwoscOdswiezania);

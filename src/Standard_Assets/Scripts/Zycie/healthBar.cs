@@ -111,6 +111,7 @@ public class healthBarMoba : MonoBehaviour
         {
             zyje = false;
             niszczMnie("blad");
+            yield break;
        }
 
         //trafiliÅ› mnie : dla zwiÄ™kszaÅ„ obraÅ¼eÅ„ odejmnij %

@@ -4,7 +4,7 @@ using System.Collections;
 public class scr_tutNowy : MonoBehaviour
 {
 	public GameObject[] GO_tut_q;
-	public int postepTutka = 1;
+	public int postepTutka = 0;
 	public int ostatniTut;
 	public Vector3 miejsce;
 	public Transform pijaka;
