@@ -31,6 +31,7 @@ public static class Program
 					Host.SetMouse(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture));
 					Host.Frame();
 					break;
+				case "scroll": Host.Scroll(float.Parse(arg, CultureInfo.InvariantCulture)); break;
 				case "point": if (!Host.Point(arg)) Console.WriteLine("no such object on screen: " + arg); else Host.Frame(); break;
 				case "click": if (!Host.Click(arg)) Console.WriteLine("no such object on screen: " + arg); break;
 				case "screen": Console.Write(Host.ScreenText()); break;

@@ -8,7 +8,7 @@ public static class GameScene
 
 	public static void Build()
 	{
-		if (!GameObject.FindWithTag("_music")) Muzyka();
+		if (!GameObject.FindWithTag("_music")) RozwojScene.Muzyka();
 		if (!GameObject.FindWithTag("_q_aktywne"))
 		{
 			GameObject qa = new GameObject("__questy_aktywne");
@@ -748,18 +748,6 @@ public static class GameScene
 		tutZmieniarka tz = new GameObject("tutZmieniarka").AddComponent<tutZmieniarka>();
 		tz.rzeczyDoWylaczenia = new[] { tut, koniec };
 		tz.rzeczyDoPokazania = new GameObject[0];
-	}
-
-	static void Muzyka()
-	{
-		GameObject m = Obj("musicPlayer", null, Vector3.zero, "_music");
-		musicPlayer mp = m.AddComponent<musicPlayer>();
-		mp.audioS1 = m.AddComponent<AudioSource>();
-		mp.audioS2 = m.AddComponent<AudioSource>();
-		mp.muzyki = new[] { Dzwiek("muzyka1", 120f), Dzwiek("muzyka2", 120f) };
-		mp.muzykaMain = mp.muzyki[0];
-		mp.muzykaBos = Dzwiek("muzykaBos", 120f);
-		m.AddComponent<musicPlayer_wlacz>();
 	}
 
 	static GameObject Mob(string name, float hp, int layer = 8, bool grawitacja = true, bool prefab = true)

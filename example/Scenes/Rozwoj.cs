@@ -131,7 +131,7 @@ public static class RozwojScene
 		new GameObject("blokStron").AddComponent<blokStron>().napis = Tekst("napis_blokady", null, 300, 400, "").gameObject;
 	}
 
-	static void Muzyka()
+	internal static void Muzyka()
 	{
 		GameObject m = new GameObject("musicPlayer");
 		m.tag = "_music";

@@ -10,9 +10,7 @@ namespace UnityEngine
 	{
 		public Texture2D(int width, int height) { this.width = width; this.height = height; }
 	}
-	public class Font : Object { }
 	public class Shader : Object { public bool isSupported = true; }
-	public class Mesh : Object { }
 
 	public class Material : Object
 	{
@@ -22,7 +20,6 @@ namespace UnityEngine
 		public Material() { }
 		public Material(Material source) { color = source.color; mainTexture = source.mainTexture; }
 		public void SetTextureOffset(string property, Vector2 offset) { mainTextureOffset = offset; }
-		public void SetColor(string property, Color c) { color = c; }
 		public Shader shader = new Shader();
 	}
 
@@ -31,7 +28,6 @@ namespace UnityEngine
 		Material mat;
 		public bool enabled = true;
 		public Material sharedMaterial;
-		public bool castShadows, receiveShadows;
 		// Like Unity, reading `material` gives this renderer its own copy of the shared material.
 		public Material material
 		{
@@ -51,8 +47,6 @@ namespace UnityEngine
 		public Vector3[] positions = new Vector3[2];
 		public void SetVertexCount(int count) { Array.Resize(ref positions, count); }
 		public void SetPosition(int index, Vector3 position) { positions[index] = position; }
-		public void SetWidth(float start, float end) { }
-		public void SetColors(Color start, Color end) { }
 	}
 
 	public class GUIElement : Behaviour
@@ -75,18 +69,12 @@ namespace UnityEngine
 		}
 	}
 
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-	public enum TextAlignment { Left, Center, Right }
-
 	public class GUIText : GUIElement
 	{
 		public string text = "";
 		public Material material = new Material();
-		public Font font;
 		public int fontSize;
 		public Vector2 pixelOffset;
-		public TextAnchor anchor = TextAnchor.UpperLeft;
-		public TextAlignment alignment;
 		public Color color = Color.white;
 		internal override Rect GetScreenRect()
 		{
@@ -99,18 +87,15 @@ namespace UnityEngine
 	public static class Screen
 	{
 		public static int width = 1024, height = 768;
-		public static bool showCursor = true, lockCursor;
 	}
 
 	public enum DepthTextureMode { None, Depth, DepthNormals }
-	public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
 
 	public class Camera : Behaviour
 	{
-		public float fieldOfView = 60f, nearClipPlane = 0.3f, farClipPlane = 1000f;
+		public float fieldOfView = 60f;
 		public Color backgroundColor = Color.black;
 		public DepthTextureMode depthTextureMode;
-		public CameraClearFlags clearFlags = CameraClearFlags.Skybox;
 		public float fov { get { return fieldOfView; } set { fieldOfView = value; } }
 
 		public static Camera main
@@ -145,40 +130,26 @@ namespace UnityEngine
 			Vector3 s = WorldToScreenPoint(p);
 			return new Vector3(s.x / Screen.width, s.y / Screen.height, s.z);
 		}
-		public Vector3 ScreenToWorldPoint(Vector3 s) { Ray r = ScreenPointToRay(s); return r.origin + r.direction * s.z; }
-	}
-
-	public class Light : Behaviour
-	{
-		public Color color = Color.white;
-		public float intensity = 1f, range = 10f;
 	}
 
 	public static class RenderSettings
 	{
 		public static bool fog;
 		public static Color fogColor = Color.grey;
-		public static float fogDensity = 0.01f, fogStartDistance, fogEndDistance = 300f;
-		public static Color ambientLight = Color.grey;
 	}
 
 	public static class GUI
 	{
-		public static Color color = Color.white;
-		public static int depth;
 		public static void BeginGroup(Rect position) { }
 		public static void EndGroup() { }
 		public static void DrawTexture(Rect position, Texture image) { }
 		public static void Label(Rect position, string text) { }
-		public static void Box(Rect position, string text) { }
-		public static bool Button(Rect position, string text) { return false; }
 	}
 
 	public static class Gizmos
 	{
 		public static Color color;
 		public static void DrawWireSphere(Vector3 center, float radius) { }
-		public static void DrawLine(Vector3 from, Vector3 to) { }
 	}
 
 	public class AudioClip : Object { public float length; }
@@ -213,13 +184,10 @@ namespace UnityEngine
 		public string name;
 		public static implicit operator bool(AnimationState s) { return s != null; }
 	}
-	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
 
 	public class Animation : Behaviour
 	{
 		public AnimationClip clip;
-		public WrapMode wrapMode;
-		public bool playAutomatically = true;
 		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 		public string playing;
 		// A state exists for each clip added to the animation (or its default clip).
@@ -235,10 +203,8 @@ namespace UnityEngine
 		public void AddClip(AnimationClip c, string name) { states[name] = new AnimationState { name = name, clip = c }; }
 		public bool Play() { playing = clip != null ? clip.name : ""; return true; }
 		public bool Play(string name) { playing = name; return true; }
-		public void CrossFade(string name) { playing = name; }
 		public void Stop() { playing = null; }
 		public bool isPlaying { get { return playing != null; } }
-		public bool IsPlaying(string name) { return playing == name; }
 	}
 
 	public class ParticleSystem : Component

@@ -36,7 +36,6 @@ namespace UnityEngine
 		public static void Destroy(Object obj, float t) { if (obj) Engine.ScheduleDestroy(obj, t); }
 		public static void DestroyObject(Object obj) { Destroy(obj, 0f); }
 		public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
-		public static void DestroyImmediate(Object obj) { if (obj) Engine.DestroyNow(obj); }
 		public static void DontDestroyOnLoad(Object obj)
 		{
 			GameObject go = obj as GameObject ?? (obj is Component ? ((Component)obj).gameObject : null);
@@ -170,7 +169,6 @@ namespace UnityEngine
 		public Camera camera { get { return GetComponent<Camera>(); } }
 		public Animation animation { get { return GetComponent<Animation>(); } }
 		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
-		public Light light { get { return GetComponent<Light>(); } }
 
 		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
@@ -254,7 +252,6 @@ namespace UnityEngine
 		public Camera camera { get { return go.camera; } }
 		public Animation animation { get { return go.animation; } }
 		public ParticleSystem particleSystem { get { return go.particleSystem; } }
-		public Light light { get { return go.light; } }
 
 		public void SendMessage(string methodName) { go.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { go.SendMessage(methodName, value); }
@@ -283,7 +280,6 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool awoken, started, enabledSent;
-		public bool useGUILayout = true;
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
 		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
@@ -294,8 +290,6 @@ namespace UnityEngine
 			object[] args = m.GetParameters().Length == 1 ? new object[] { value } : null;
 			return Engine.StartCoroutine(this, (IEnumerator)m.Invoke(this, args), methodName);
 		}
-		public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, methodName); }
-		public void StopAllCoroutines() { Engine.StopCoroutines(this, null); }
 
 		public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1f); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
@@ -337,15 +331,12 @@ namespace UnityEngine
 		}
 		public Transform root { get { return parentT == null ? this : parentT.root; } }
 		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int i) { return children[i]; }
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 		public Transform Find(string n)
 		{
 			foreach (Transform c in children) if (c.name == n) return c;
 			return null;
 		}
-		public Transform FindChild(string n) { return Find(n); }
-		public void DetachChildren() { foreach (Transform c in children.ToArray()) c.parent = null; }
 		public bool IsChildOf(Transform p) { return this == p || (parentT != null && parentT.IsChildOf(p)); }
 
 		public Vector3 lossyScale

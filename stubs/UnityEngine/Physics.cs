@@ -9,13 +9,10 @@ namespace UnityEngine
 	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
 	[Flags] public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
 
-	public class PhysicMaterial : Object { }
-
 	public class Collider : Component
 	{
 		public bool enabled = true;
 		public bool isTrigger;
-		public PhysicMaterial material;
 		public Rigidbody attachedRigidbody { get { return GetComponent<Rigidbody>(); } }
 		internal virtual Vector3 HalfSize { get { return Vector3.zero; } }
 		internal virtual Vector3 LocalCenter { get { return Vector3.zero; } }
@@ -95,19 +92,6 @@ namespace UnityEngine
 		internal override Vector3 LocalCenter { get { return center; } }
 		internal override bool IsSphere { get { return true; } }
 	}
-	public class CapsuleCollider : Collider
-	{
-		public Vector3 center;
-		public float radius = 0.5f, height = 2f;
-		internal override Vector3 HalfSize { get { return new Vector3(radius, height / 2f, radius); } }
-		internal override Vector3 LocalCenter { get { return center; } }
-	}
-	public class MeshCollider : Collider
-	{
-		public bool convex;
-		internal override Vector3 HalfSize { get { return Vector3.one * 0.5f; } }
-	}
-
 	public class CharacterController : Collider
 	{
 		public Vector3 center;
@@ -149,21 +133,13 @@ namespace UnityEngine
 			velocity = Time.deltaTime > 0 ? (transform.position - start) / Time.deltaTime : Vector3.zero;
 			return flags;
 		}
-		public bool SimpleMove(Vector3 speed)
-		{
-			Move((speed + Physics.gravity) * Time.deltaTime);
-			return isGrounded;
-		}
 	}
-
-	public enum RigidbodyConstraints { None = 0, FreezeRotation = 112, FreezeAll = 126 }
 
 	public class Rigidbody : Component
 	{
-		public Vector3 velocity, angularVelocity;
-		public float mass = 1f, drag, angularDrag = 0.05f;
+		public Vector3 velocity;
+		public float mass = 1f, drag;
 		public bool useGravity = true, isKinematic, freezeRotation;
-		public RigidbodyConstraints constraints;
 		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
 		public void AddForce(Vector3 force, ForceMode mode)
 		{
@@ -182,7 +158,6 @@ namespace UnityEngine
 			float falloff = radius > 0 ? 1f - dist / radius : 1f;
 			AddForce((dist > 0 ? d / dist : Vector3.up) * force * falloff, mode);
 		}
-		public void MovePosition(Vector3 p) { transform.position = p; }
 	}
 
 	public struct RaycastHit
@@ -194,13 +169,10 @@ namespace UnityEngine
 		public Rigidbody rigidbody { get { return collider ? collider.attachedRigidbody : null; } }
 	}
 
-	public struct ContactPoint { public Vector3 point, normal; public Collider thisCollider, otherCollider; }
-
 	public class Collision
 	{
 		public Collider collider;
 		public Vector3 relativeVelocity;
-		public ContactPoint[] contacts = new ContactPoint[0];
 		public GameObject gameObject { get { return collider.gameObject; } }
 		public Transform transform { get { return collider.transform; } }
 		public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }

@@ -15,14 +15,11 @@ namespace UnityEngine
 		public static float deltaTime { get; private set; }
 		public static float timeScale = 1f;
 		public static float fixedDeltaTime = 0.02f;
-		public static float realtimeSinceStartup { get; private set; }
-		public static float timeSinceLevelLoad { get { return time - levelLoadTime; } }
 		public static int frameCount { get; private set; }
-		internal static float levelLoadTime;
 
 		internal static void Reset()
 		{
-			time = deltaTime = realtimeSinceStartup = accumulator = levelLoadTime = 0f;
+			time = deltaTime = accumulator = 0f;
 			timeScale = 1f;
 			frameCount = 0;
 		}
@@ -30,7 +27,6 @@ namespace UnityEngine
 		internal static void Advance(float frame)
 		{
 			frameCount++;
-			realtimeSinceStartup += frame;
 			deltaTime = frame * timeScale;
 			time += deltaTime;
 			accumulator += deltaTime;
@@ -114,7 +110,6 @@ namespace UnityEngine
 		}
 		public static bool GetButton(string name) { return GetKey(Button(name)); }
 		public static bool GetButtonDown(string name) { return GetKeyDown(Button(name)); }
-		public static bool GetButtonUp(string name) { return GetKeyUp(Button(name)); }
 
 		public static float GetAxis(string name)
 		{
@@ -126,7 +121,6 @@ namespace UnityEngine
 			}
 			throw new ArgumentException("Input Axis " + name + " is not setup.");
 		}
-		public static float GetAxisRaw(string name) { return GetAxis(name); }
 	}
 
 	// Kept in a file whose path the host gives, so progress survives between runs.
@@ -200,7 +194,7 @@ namespace UnityEngine
 			absoluteURL = "";
 			isQuitting = false;
 		}
-		internal static void SetLevel(string name, int index) { loadedLevelName = name; loadedLevel = index; Time.levelLoadTime = Time.time; }
+		internal static void SetLevel(string name, int index) { loadedLevelName = name; loadedLevel = index; }
 		public static void LoadLevel(string name) { Engine.RequestLoad(name); }
 		public static void LoadLevel(int index) { Engine.RequestLoad(Engine.sceneOrder[index]); }
 		public static void OpenURL(string url) { openedURLs.Add(url); }
@@ -210,13 +204,8 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { }
-		public static void LogWarning(object message) { }
 		public static void LogError(object message) { Host.Errors.Add(Convert.ToString(message)); Console.Error.WriteLine("Error: " + message); }
 		public static void LogException(Exception e) { Host.Errors.Add(e.ToString()); Console.Error.WriteLine("Exception: " + e); }
-		public static void DrawLine(Vector3 a, Vector3 b) { }
-		public static void DrawLine(Vector3 a, Vector3 b, Color c) { }
-		public static void DrawRay(Vector3 a, Vector3 d) { }
-		public static void DrawRay(Vector3 a, Vector3 d, Color c) { }
 	}
 
 	[AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
