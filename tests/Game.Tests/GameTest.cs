@@ -32,6 +32,16 @@ public abstract class GameTest : IDisposable
 		Host.Wait(2f);
 	}
 
+	protected static GameObject Player { get { return GameObject.FindWithTag("Player"); } }
+
+	// Puts the mouse over a point of the world, as seen by the main camera.
+	protected static void Aim(Vector3 world)
+	{
+		Vector3 s = Camera.main.WorldToScreenPoint(world);
+		Host.SetMouse(s.x, s.y);
+		Host.Frame();
+	}
+
 	public void Dispose()
 	{
 		Host.Reset(null);

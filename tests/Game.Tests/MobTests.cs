@@ -6,7 +6,6 @@ using Xunit;
 
 public class MobTests : GameTest
 {
-	static GameObject Player { get { return GameObject.FindWithTag("Player"); } }
 
 	static GameObject Spawn(string group, int i, float x, float y, float z)
 	{

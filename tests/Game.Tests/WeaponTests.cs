@@ -5,7 +5,6 @@ using Xunit;
 
 public class WeaponTests : GameTest
 {
-	static GameObject Player { get { return GameObject.FindWithTag("Player"); } }
 
 	static List<zycieTilesa> Tiles()
 	{
@@ -39,12 +38,6 @@ public class WeaponTests : GameTest
 		return mob.GetComponent<healthBarMoba>();
 	}
 
-	static void Aim(Vector3 world)
-	{
-		Vector3 s = Camera.main.WorldToScreenPoint(world);
-		Host.SetMouse(s.x, s.y);
-		Host.Frame();
-	}
 
 	static int Count(string name) { return Object.FindObjectsOfType(typeof(Transform)).Count(t => t.name == name); }
 

@@ -6,25 +6,19 @@ using Xunit;
 public class WorldTests : GameTest
 {
 	static T One<T>() where T : Object { return (T)Object.FindObjectOfType(typeof(T)); }
-	static Transform Player { get { return GameObject.FindWithTag("Player").transform; } }
 	static List<GameObject> Layers { get { return One<spawn1>().listaPoziomow; } }
 	static Transform[] Tiles(GameObject layer) { return layer.transform.Cast<Transform>().Where(t => t.name != "odciecie").ToArray(); }
 	static Transform TileNear(Vector3 p) { return Tiles(Layers[0]).OrderBy(t => Flat(t.position - p).sqrMagnitude).First(); }
 	static Vector3 Flat(Vector3 v) { return new Vector3(v.x, 0f, v.z); }
 
-	static void Aim(Vector3 world)
-	{
-		Vector3 s = Camera.main.WorldToScreenPoint(world);
-		Host.SetMouse(s.x, s.y);
-	}
 
 	static float Hold(KeyCode key, float seconds)
 	{
-		float x = Player.position.x, z = Player.position.z;
+		float x = Player.transform.position.x, z = Player.transform.position.z;
 		Host.SetKey(key, true);
 		Host.Wait(seconds);
 		Host.SetKey(key, false);
-		return Player.position.x - x + Player.position.z - z;
+		return Player.transform.position.x - x + Player.transform.position.z - z;
 	}
 
 	static float Peak(float seconds, System.Func<float> value)
@@ -45,7 +39,7 @@ public class WorldTests : GameTest
 		Assert.True(Gracz1Stat.jumpDouble);
 		Assert.Contains("156/156", Host.ScreenText());
 
-		Transform p = Player, cam = Camera.main.transform;
+		Transform p = Player.transform, cam = Camera.main.transform;
 		Assert.InRange(Hold(KeyCode.W, 1f), 3.2f, 3.4f);
 		Assert.InRange(Hold(KeyCode.D, 1f), -3.4f, -3.2f);
 		Host.Frame();
@@ -96,7 +90,7 @@ public class WorldTests : GameTest
 		}
 		Assert.Contains(Procent(Layers[0]), Host.ScreenText());
 
-		Transform p = Player, tile = TileNear(p.position + new Vector3(3f, 0f, 0f));
+		Transform p = Player.transform, tile = TileNear(p.position + new Vector3(3f, 0f, 0f));
 		zycieTilesa zycie = tile.GetComponent<zycieTilesa>();
 		Aim(tile.position);
 		Host.Tap(KeyCode.Mouse0);
@@ -173,7 +167,7 @@ public class WorldTests : GameTest
 		Host.Wait(4.5f);
 		Assert.Equal(new[] { 21.5f, 23f, 24.5f, 26f, 27.5f, 29f }, Layers.Select(l => Tiles(l)[0].GetComponent<zycieTilesa>().zycie_max));
 
-		zycieTilesa tile = TileNear(Player.position + new Vector3(6f, 0f, 0f)).GetComponent<zycieTilesa>();
+		zycieTilesa tile = TileNear(Player.transform.position + new Vector3(6f, 0f, 0f)).GetComponent<zycieTilesa>();
 		int ile = Layers[0].transform.childCount;
 		Hit(tile, -5f);
 		Assert.Equal(21.5f, tile.zycie);
@@ -190,7 +184,7 @@ public class WorldTests : GameTest
 	static void FallIntoVoid()
 	{
 		float zycie = Gracz1Stat.zycie;
-		Player.position = new Vector3(-12.2f, -40f, 0.6f);
+		Player.transform.position = new Vector3(-12.2f, -40f, 0.6f);
 		for (int i = 0; i < 150 && Gracz1Stat.zycie == zycie; i++) Host.Frame();
 		Host.Wait(1f);
 	}
@@ -200,7 +194,7 @@ public class WorldTests : GameTest
 	{
 		StartGame(1);
 		Host.Wait(4.5f);
-		Transform p = Player;
+		Transform p = Player.transform;
 		Gracz1Stat.zycie = 40f;
 		FallIntoVoid();
 		Assert.Equal(15f, Gracz1Stat.zycie);
@@ -298,7 +292,7 @@ public class WorldTests : GameTest
 		Host.Wait(1f);
 		Assert.Contains(new[] { muzyka.audioS1, muzyka.audioS2 }, a => a.clip == muzyka.muzykaBos && a.isPlaying);
 
-		ImpactReceiver odrzut = Player.GetComponent<ImpactReceiver>();
+		ImpactReceiver odrzut = Player.transform.GetComponent<ImpactReceiver>();
 		float mocOdrzutu = 0f;
 		int maggoty = 0, ticki = 0;
 		Host.SetKey(KeyCode.W, true);
