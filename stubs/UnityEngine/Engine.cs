@@ -453,8 +453,7 @@ namespace UnityEngine
 				Input.NextFrame();
 				foreach (MonoBehaviour mb in behaviours.ToArray())
 					if (Runs(mb) && !mb.started) { mb.started = true; Call(mb, "Start", null, false); }
-				if (Time.fixedSteps > 0)
-					for (int i = 0; i < Time.fixedSteps; i++) { Broadcast("FixedUpdate"); Physics.Step(Time.fixedDeltaTime); }
+				for (int i = 0; i < Time.fixedSteps; i++) { Broadcast("FixedUpdate"); Physics.Step(Time.fixedDeltaTime); }
 				MouseEvents();
 				Broadcast("Update");
 				ResumeCoroutines(false);
