@@ -1,5 +1,5 @@
-// The host's part of the game: registers the scenes, loads "Rozwoj", runs the engine loop and plays the commands
-// read from standard input (see README).
+// The host's part of the game: registers the scenes, loads the first one (the splash), runs the engine loop and plays
+// the commands read from standard input (see README).
 using System;
 using System.Globalization;
 using System.IO;
@@ -13,7 +13,7 @@ public static class Program
 		Console.WriteLine("PlayerPrefs: " + prefs);
 		Host.Reset(prefs);
 		Scenes.RegisterAll();
-		Application.LoadLevel("Rozwoj");
+		Application.LoadLevel("Splash");
 		string line;
 		while ((line = Console.ReadLine()) != null)
 		{

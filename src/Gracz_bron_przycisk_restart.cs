@@ -14,6 +14,7 @@ public class weaponChangeClick : MonoBehaviour {
 	
 	//Funkcja  do kilkania w guziki na gui
 	void OnMouseDown(){
+		Gracz1Stat.goNieRzucaj = true;
 		if(weaponChange.aktywnaBron != bron){
 			weaponChange.aktywnaBron = bron;
 			weaponChange.zmiana = true;

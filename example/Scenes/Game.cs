@@ -8,13 +8,9 @@ public static class GameScene
 
 	public static void Build()
 	{
-		if (!GameObject.FindWithTag("_music")) RozwojScene.Muzyka();
-		if (!GameObject.FindWithTag("_q_aktywne"))
-		{
-			GameObject qa = new GameObject("__questy_aktywne");
-			qa.tag = "_q_aktywne";
-			qa.AddComponent<_q_aktywne>();
-		}
+		GameObject qa = new GameObject("__questy_aktywne");
+		qa.tag = "_q_aktywne";
+		qa.AddComponent<_q_aktywne>();
 
 		hit = Fx("hit", 0.5f);
 		smierc = Fx("smierc", 1f);
@@ -69,9 +65,9 @@ public static class GameScene
 		GUI_Punkty gp = punkty.gameObject.AddComponent<GUI_Punkty>();
 		gp.guiTextOBW = Tekst("Gui_Text_PunktyOBW", gui, 440, 755, "0");
 		gp.color = new Color32(255, 220, 120, 255);
-		GUIText aktualne = Tekst("Gui_Text_aktualnePunkty", gui, 440, 730, "");
+		GUIText aktualne = Tekst("Gui_Text_aktualnePunkty", null, 440, 730, "");
 		aktualne.gameObject.AddComponent<GUI_aktualnePunkty>().guiTextOBW = Tekst("Gui_Text_aktualnePunktyOBW", gui, 440, 730, "");
-		GUIText comboT = Tekst("GUI_Text_combo", gui, 560, 730, "");
+		GUIText comboT = Tekst("GUI_Text_combo", null, 560, 730, "");
 		comboT.fontSize = 22;
 		GUI_combo combo = comboT.gameObject.AddComponent<GUI_combo>();
 		combo.guiTextOBW = Tekst("GUI_Text_comboOBW", gui, 560, 730, "");
@@ -110,7 +106,7 @@ public static class GameScene
 		krew.colorStart = new Color(1f, 0f, 0f, 0.1f);
 		krew.colorEnd = new Color(1f, 0f, 0f, 0.4f);
 		hint_random hint = Tekst("hint", gui, 200, 200, "").gameObject.AddComponent<hint_random>();
-		Tekst("PU_name", gui, 512, 384, "");
+		Tekst("PU_name", null, 512, 384, "");
 
 		GUITexture[] ikony = new GUITexture[11];
 		string[] nazwyIkon = { "doubleDamage", "regeneration", "immune", "heal", "experience", "ghost", "InstantLevel", "explosion", "nalot", "ressurection", "slow" };

@@ -21,8 +21,6 @@ public static class RozwojScene
 	{
 		new GameObject("GraczRozwoj").AddComponent<GraczRozwoj>();
 
-		if (!GameObject.FindWithTag("_music")) Muzyka();
-
 		GameObject qa = new GameObject("__questy_aktywne");
 		qa.tag = "_q_aktywne";
 		qa.AddComponent<_q_aktywne>();
@@ -131,20 +129,6 @@ public static class RozwojScene
 		new GameObject("blokStron").AddComponent<blokStron>().napis = Tekst("napis_blokady", null, 300, 400, "").gameObject;
 	}
 
-	internal static void Muzyka()
-	{
-		GameObject m = new GameObject("musicPlayer");
-		m.tag = "_music";
-		musicPlayer mp = m.AddComponent<musicPlayer>();
-		mp.audioS1 = m.AddComponent<AudioSource>();
-		mp.audioS2 = m.AddComponent<AudioSource>();
-		mp.muzyki = new[] { Dzwiek("muzyka1", 120f), Dzwiek("muzyka2", 120f) };
-		mp.muzykaMain = mp.muzyki[0];
-		mp.muzykaBos = Dzwiek("muzykaBos", 120f);
-		mp.enabled = false;
-		m.AddComponent<musicPlayer_wlacz>();
-	}
-
 	static void Statystyki()
 	{
 		GUIText opis = Tekst("opis", staty.transform, 260, 120, "Add points");
@@ -158,6 +142,7 @@ public static class RozwojScene
 			Transform grupa = new GameObject(paski[i][0]).transform;
 			grupa.parent = staty.transform;
 
+			Gui("bar_dostepne", grupa, 280, y, 0, 24).AddComponent<bar_dostepne>();
 			GameObject bar = Gui(paski[i][1], grupa, 280, y, 0, 24);
 			bar.AddComponent<AudioSource>();
 			Component pasek = bar.AddComponent(klasyPaskow[i]);
@@ -291,7 +276,7 @@ public static class RozwojScene
 
 	static void Ustaw(Component c, string pole, object wartosc) { c.GetType().GetField(pole).SetValue(c, wartosc); }
 
-	static Texture2D Obraz(string name) { Texture2D t = new Texture2D(1, 1); t.name = name; return t; }
+	internal static Texture2D Obraz(string name) { Texture2D t = new Texture2D(1, 1); t.name = name; return t; }
 
-	static AudioClip Dzwiek(string name, float length = 1f) { AudioClip c = new AudioClip(); c.name = name; c.length = length; return c; }
+	internal static AudioClip Dzwiek(string name, float length = 1f) { AudioClip c = new AudioClip(); c.name = name; c.length = length; return c; }
 }

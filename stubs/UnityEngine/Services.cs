@@ -42,7 +42,7 @@ namespace UnityEngine
 		A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
 		UpArrow, DownArrow, RightArrow, LeftArrow,
 		RightShift, LeftShift, RightControl, LeftControl, RightAlt, LeftAlt,
-		Mouse0, Mouse1, Mouse2
+		Mouse0, Mouse1, Mouse2, Keypad0
 	}
 
 	public static class Input
@@ -98,18 +98,18 @@ namespace UnityEngine
 		public static bool GetMouseButtonDown(int b) { return GetKeyDown(KeyCode.Mouse0 + b); }
 		public static bool GetMouseButtonUp(int b) { return GetKeyUp(KeyCode.Mouse0 + b); }
 
-		static KeyCode Button(string name)
+		static KeyCode[] Button(string name)
 		{
 			switch (name)
 			{
-				case "Fire1": return KeyCode.Mouse0;
-				case "Fire2": return KeyCode.Mouse1;
-				case "Jump": return KeyCode.Space;
+				case "Fire1": return new[] { KeyCode.Mouse0 };
+				case "Fire2": return new[] { KeyCode.Mouse1 };
+				case "Jump": return new[] { KeyCode.Space, KeyCode.LeftControl, KeyCode.RightControl, KeyCode.Keypad0 };
 			}
 			throw new ArgumentException("Input Button " + name + " is not setup.");
 		}
-		public static bool GetButton(string name) { return GetKey(Button(name)); }
-		public static bool GetButtonDown(string name) { return GetKeyDown(Button(name)); }
+		public static bool GetButton(string name) { return Array.Exists(Button(name), GetKey); }
+		public static bool GetButtonDown(string name) { return Array.Exists(Button(name), GetKeyDown); }
 
 		public static float GetAxis(string name)
 		{

@@ -21,18 +21,30 @@ public abstract class GameTest : IDisposable
 		Host.Frame();
 	}
 
+	// As the program starts: the first scene's splash loads "Rozwoj" and fades out over it.
+	protected static void Menu()
+	{
+		Load("Splash");
+		while (GameObject.Find("plansze")) Host.Frame();
+	}
+
 	// From the menu through Play into the arena, as a player at that level who has seen the comic.
 	protected static void StartGame(int lvl)
 	{
 		PlayerPrefs.SetInt("lvl", lvl);
 		PlayerPrefs.SetInt("pokazujHistorie", 4);
-		Load("Rozwoj");
-		Host.Wait(0.5f);
+		Menu();
 		Host.Tap(KeyCode.Return);
 		Host.Wait(2f);
 	}
 
 	protected static GameObject Player { get { return GameObject.FindWithTag("Player"); } }
+
+	protected static void Die()
+	{
+		Player.GetComponent<healthBarPijaki>().odejmijZycie(1000);
+		Host.Wait(2f);
+	}
 
 	// Puts the mouse over a point of the world, as seen by the main camera.
 	protected static void Aim(Vector3 world)

@@ -29,11 +29,10 @@ public class HelpersTests : GameTest
 		OpenAt("http://copycat.example/games/hexarena.html");
 		Assert.Equal(0f, Time.timeScale);
 		Assert.Contains("Game is locked at this site", Host.ScreenText());
-		float time = Time.time;
 		Host.Tap(KeyCode.Return);
 		Host.Wait(20f);
 		Assert.Equal(0f, Time.timeScale);
-		Assert.Equal(time, Time.time);
+		Assert.Equal("Rozwoj", Application.loadedLevelName);
 	}
 
 	[Fact]

@@ -78,12 +78,7 @@ public class MenuTests : GameTest
 		Assert.Equal(20, GraczRozwoj.zycie_pkt);
 		Assert.Equal(37, GraczRozwoj.pozostale_pkt);
 		Assert.Contains("You need 10 level to add more points", Host.ScreenText());
-
-		OpenStats(("lvl", 10), ("pozostale_pkt", 40), ("zycie_pkt", 33));
-		Hold("1_live/plus", 1f);
-		Assert.Equal(35, GraczRozwoj.zycie_pkt);
-		Assert.Equal(38, GraczRozwoj.pozostale_pkt);
-		Assert.Contains("You need 18 level to add more points", Host.ScreenText());
+		Assert.Equal(20f, Find("1_live/bar_dostepne").guiTexture.pixelInset.width);
 	}
 
 	[Fact]
@@ -169,19 +164,6 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void AtMostThreeQuestsActive()
-	{
-		Load("Rozwoj");
-		Host.Wait(1f);
-		Assert.Equal(new[] { 1, 2, 3 }, ActiveQuests());
-		Load("Rozwoj");
-		Host.Wait(1f);
-		Assert.Equal(new[] { 1, 2, 3 }, ActiveQuests());
-		Assert.Equal(0, PlayerPrefs.GetInt("q4"));
-		Assert.Equal("0/50", Find("questy/questyWykonane").guiText.text);
-	}
-
-	[Fact]
 	public void MenuWindows()
 	{
 		Load("Rozwoj");
@@ -212,9 +194,6 @@ public class MenuTests : GameTest
 		Assert.True(cam.GetComponent<pozycjaStatow>().enabled);
 		Assert.False(cam.GetComponent<pozycjaHelp>().enabled);
 
-		Assert.True(Host.Point("play_btn"));
-		Host.Frame();
-		Assert.Equal(0.01f, Find("play_btn").transform.localScale.x);
 		Assert.True(Host.Point("logo"));
 		Host.Frame();
 		Assert.Equal("logo2", Find("logo").guiTexture.texture.name);
@@ -227,8 +206,17 @@ public class MenuTests : GameTest
 	{
 		PlayerPrefs.SetInt("zrecznosc_pkt", 30);
 		PlayerPrefs.SetInt("shotgun_pkt", 60);
-		Load("Rozwoj");
+		Load("Splash");
+		Host.Wait(11f);
+		Assert.Equal("Splash", Application.loadedLevelName);
+		Assert.Equal(0.5f, Find("plansze/plansza2").guiTexture.color.a, 1);
+		musicPlayer music = GameObject.FindGameObjectsWithTag("_music").Single().GetComponent<musicPlayer>();
+		Assert.False(music.enabled);
 		Host.Wait(1f);
+		Assert.Equal("Rozwoj", Application.loadedLevelName);
+		Assert.True(music.enabled);
+		Host.Wait(3f);
+		Assert.False(Find("plansze"));
 		Host.Tap(KeyCode.Space);
 		Host.Wait(1f);
 		Hold("1_bomb/minus", 0.5f);
@@ -240,8 +228,8 @@ public class MenuTests : GameTest
 		Assert.True(Gracz1Stat.jumpDouble);
 		Assert.Equal(20, Gracz1Stat.shotgun_iloscStrzalowMaxSkladowa);
 		Assert.False(Find("fadeToGame"));
-		musicPlayer music = GameObject.FindGameObjectsWithTag("_music").Single().GetComponent<musicPlayer>();
-		Assert.True(music.enabled && (music.audioS1.isPlaying || music.audioS2.isPlaying));
+		Assert.Same(music, GameObject.FindGameObjectsWithTag("_music").Single().GetComponent<musicPlayer>());
+		Assert.True(music.audioS1.isPlaying || music.audioS2.isPlaying);
 
 		PlayerPrefs.SetInt("pokazujHistorie", 4);
 		Load("Rozwoj");

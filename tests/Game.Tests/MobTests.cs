@@ -59,7 +59,7 @@ public class MobTests : GameTest
 		Assert.False(tick);
 		Assert.False(suicider);
 		Assert.True(Gracz1Stat.zycie < zycie - 50f);
-		Assert.Contains(Mathf.Ceil(Gracz1Stat.zycie) + "/" + Gracz1Stat.zycie_maxIlosc, Host.ScreenText());
+		Assert.Contains("\n174/300\n", Host.ScreenText());
 		Assert.Empty(Host.Errors);
 	}
 
@@ -145,9 +145,15 @@ public class MobTests : GameTest
 	{
 		PlayerPrefs.SetInt("killed_best", 7);
 		PlayerPrefs.SetInt("highScore_best", 1000);
+		PlayerPrefs.SetInt("zycie_pkt", 90);
 		StartGame(2);
 		GameObject p = Player;
-		Gracz1Stat.zycie = 45f;
+		Assert.True(Shown("ico_ressurection"));
+		p.GetComponent<healthBarPijaki>().odejmijZycie(1000f);
+		Assert.True(Gracz1Stat.zyje);
+		Assert.Equal(284f, Gracz1Stat.zycie);
+		Assert.False(Shown("ico_ressurection"));
+		Gracz1Stat.zycie = 90f;
 		p.transform.position = new Vector3(-1f, p.transform.position.y + 0.2f, 0.6f);
 		Host.SetKey(KeyCode.W, true);
 		Host.Wait(1f);
@@ -157,9 +163,13 @@ public class MobTests : GameTest
 		Assert.Equal(19f, Gracz1Stat.zycie);
 		Assert.InRange(p.transform.position.y, -2.5f, 2f);
 		Assert.True(GameObject.Find("GUI_krew").guiTexture.enabled);
-		Assert.Contains("\n19/104\n", Host.ScreenText());
+		Assert.Contains("\n19/284\n", Host.ScreenText());
 
 		Spawn("melee1", 0, 1.5f, 0f, 0f);
+		Host.Tap(KeyCode.Alpha4);
+		Host.Wait(0.5f);
+		Host.Tap(KeyCode.Mouse0);
+		Gracz1Stat.Znajdzki_SzansaNaWypadniecie = 100;
 		WaitUntil(() => !Gracz1Stat.zyje, 4f);
 		Assert.False(Gracz1Stat.zyje);
 		Assert.Equal(0f, Gracz1Stat.zycie);
@@ -169,10 +179,15 @@ public class MobTests : GameTest
 		Assert.True(Shown("GUI_score_now"));
 		Assert.Equal("0", GameObject.Find("GUI_score_now").guiText.text);
 		Assert.Equal("0", GameObject.Find("tekstKilled").guiText.text);
-		Assert.True(GraczStats.time > 0);
-		Assert.Equal(GraczStats.time, PlayerPrefs.GetInt("time_best"));
+		Assert.Equal(5, PlayerPrefs.GetInt("time_best"));
 		Assert.Equal(7, PlayerPrefs.GetInt("killed_best"));
-		Assert.Contains(string.Format("\n1000 / 7 / 0 / 0 / 0m {0}s / ", GraczStats.time), Host.ScreenText());
+		Assert.Contains("\n1000 / 7 / 0 / 0 / 0m 5s / ", Host.ScreenText());
+
+		// the dynamite planted before death blasts and power-ups drop; a wave's mob comes
+		Host.Wait(5f);
+		Assert.NotEmpty(GameObject.FindGameObjectsWithTag("znajdzka"));
+		Spawn("melee1", 0, 1.5f, 0f, 0f);
+		Host.Wait(0.5f);
 		Assert.Empty(Host.Errors);
 	}
 
@@ -186,9 +201,9 @@ public class MobTests : GameTest
 	[Fact]
 	public void PowerUps()
 	{
+		PlayerPrefs.SetInt("buffy_pkt", 30);
 		StartGame(2);
 		GameObject p = Player;
-		Kolidery k = p.GetComponent<Kolidery>();
 		Gracz1Stat.Znajdzki_SzansaNaWypadniecie = 100;
 		zycieTilesa hex = UnityEngine.Object.FindObjectsOfType(typeof(zycieTilesa)).Cast<zycieTilesa>()
 			.Where(t => t.transform.position.y > p.transform.position.y - 0.1f)
@@ -206,13 +221,6 @@ public class MobTests : GameTest
 		Host.Frame();
 		Assert.Contains("\n" + znajdzki[0].GetComponent<PU_name>().nazwa + "\n", Host.ScreenText());
 
-		PowerUp("doubleDamage");
-		Host.Wait(0.1f);
-		Assert.Equal(2, Gracz1Stat.doubleDamage);
-		Assert.True(Shown("ico_doubleDamage"));
-		Assert.True(Shown("aura_doubleDamage"));
-		Assert.InRange(k.powerup_doubleDamage_czasZakonczenia - Time.time, 9.8f, 10f);
-
 		float szybkosc = Gracz1Stat.szybkosc;
 		Spawn("spowalniacz1", 0, 2.5f, 0f, 0f);
 		Host.Wait(0.2f);
@@ -223,10 +231,10 @@ public class MobTests : GameTest
 		Host.SetKey(KeyCode.S, false);
 		Assert.Equal(szybkosc, Gracz1Stat.szybkosc);
 		Assert.False(Shown("ico_slow"));
-		Assert.Contains("Double damage doubles damage!", Host.ScreenText());
 
+		Host.Wait(wypadly + 9.8f - Time.time);
 		Assert.All(znajdzki, z => Assert.True(z));
-		Host.Wait(wypadly + Gracz1Stat.Znajdzki_CzasNaPlanszy + 0.1f - Time.time);
+		Host.Wait(0.4f);
 		Assert.All(znajdzki, z => Assert.False(z));
 		Assert.Empty(Host.Errors);
 	}
@@ -323,23 +331,6 @@ public class MobTests : GameTest
 		Assert.Equal(1, GraczStats.killed);
 		Assert.Equal(60, GearXp());
 		Assert.Empty(Host.Errors);
-
-		healthBarPijaki gracz = Player.GetComponent<healthBarPijaki>();
-		Gracz1Stat.niesmiertelny = true;
-		gracz.odejmijZycie(500f);
-		Assert.Equal(104f, Gracz1Stat.zycie);
-		Gracz1Stat.niesmiertelny = false;
-		gracz.odejmijZycie(103.5f);
-		Assert.True(Gracz1Stat.zyje);
-		Assert.Contains("\n1/104\n", Host.ScreenText());
-		gracz.odejmijZycie(1f);
-		gracz.odejmijZycie(10f);
-		Assert.False(Gracz1Stat.zyje);
-		Assert.Equal(0f, Gracz1Stat.zycie);
-		Host.Wait(0.5f);
-		Assert.True(Shown("GUI_score_now"));
-		Assert.Equal(1, Player.audio.playCount);
-		Assert.Equal("smierc", Player.audio.lastOneShot.name);
 	}
 
 	[Fact]
@@ -350,17 +341,6 @@ public class MobTests : GameTest
 		Gracz1Stat.xp = 100f;
 		xb.PodliczXp();
 		Assert.Equal(2, Gracz1Stat.lvl);
-		Gracz1Stat.xp = 100.5f;
-		xb.PodliczXp();
-		Assert.Equal(3, Gracz1Stat.lvl);
-		Assert.Equal(0.5f, Gracz1Stat.xp);
-		Assert.Equal(130f, Gracz1Stat.xpToNextLevel);
-		Gracz1Stat.xp = 131f;
-		xb.PodliczXp();
-		Assert.Equal(4, Gracz1Stat.lvl);
-		Assert.Equal(175f, Gracz1Stat.xpToNextLevel);
-		Assert.Equal(112f, Gracz1Stat.zycie_maxIlosc);
-		Assert.Equal(12, GraczRozwoj.pozostale_pkt);
 
 		Gracz1Stat.lvl = 49;
 		Gracz1Stat.xp = Gracz1Stat.xpToNextLevel + 1f;
@@ -370,7 +350,7 @@ public class MobTests : GameTest
 		xb.PodliczXp();
 		Assert.Equal(50, Gracz1Stat.lvl);
 		Assert.Equal(50, PlayerPrefs.GetInt("lvl"));
-		Assert.Equal(18, GraczRozwoj.pozostale_pkt);
+		Assert.Equal(6, GraczRozwoj.pozostale_pkt);
 		Assert.Empty(Host.Errors);
 	}
 

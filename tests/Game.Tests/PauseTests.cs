@@ -3,12 +3,6 @@ using Xunit;
 
 public class PauseTests : GameTest
 {
-	static void Die()
-	{
-		GameObject.FindWithTag("Player").GetComponent<healthBarPijaki>().odejmijZycie(1000);
-		Host.Wait(2f);
-	}
-
 	static void Paused(bool paused)
 	{
 		Assert.Equal(paused ? 0f : 1f, Time.timeScale);
@@ -24,9 +18,9 @@ public class PauseTests : GameTest
 
 		Host.Tap(KeyCode.P);
 		Paused(true);
-		float czas = Time.time;
-		Host.Wait(1f);
-		Assert.Equal(czas, Time.time);
+		string zegar = GameObject.Find("GUI_czasGry").guiText.text;
+		Host.Wait(1.5f);
+		Assert.Equal(zegar, GameObject.Find("GUI_czasGry").guiText.text);
 		Host.Tap(KeyCode.P);
 		Paused(false);
 		Host.Tap(KeyCode.Escape);

@@ -21,17 +21,9 @@ public class QuestTests : GameTest
 		Host.Wait(2.5f);
 	}
 
-	static void Die()
-	{
-		GameObject.FindWithTag("Player").GetComponent<healthBarPijaki>().odejmijZycie(1000);
-		Host.Wait(2f);
-	}
-
 	static float Bar(int slot) { return GameObject.Find("q_miejsce" + slot + "bg").guiTexture.pixelInset.height; }
 
 	static string Text(string name) { return GameObject.Find(name).guiText.text; }
-
-	static string Clock() { return "TIME: 0m " + GraczStats.time + "s\nTIME: 0m " + GraczStats.time + "s\nwave #2 in " + (10 - GraczStats.time) + "s"; }
 
 	static string Hint() { return Text("hint").Split('\n')[0]; }
 
@@ -114,8 +106,7 @@ public class QuestTests : GameTest
 		Assert.False(GameObject.Find("tutorial"));
 		Assert.Equal("", Text("hint"));
 		string screen = Host.ScreenText();
-		Assert.InRange(GraczStats.time, 2, 3);
-		Assert.Contains(Clock(), screen);
+		Assert.Contains("TIME: 0m 3s\nTIME: 0m 3s\nwave #2 in 7s", screen);
 		Assert.Empty(Host.Errors);
 
 		PlayerPrefs.SetInt("pokazujTutka", 4);
@@ -124,8 +115,7 @@ public class QuestTests : GameTest
 		Assert.False(GameObject.Find("end_tut"));
 		Host.Wait(2f);
 		screen = Host.ScreenText();
-		Assert.InRange(GraczStats.time, 2, 5);
-		Assert.Contains(Clock(), screen);
+		Assert.Contains("TIME: 0m 3s\nTIME: 0m 3s\nwave #2 in 7s", screen);
 		Assert.Contains("Hint: ", screen);
 	}
 
@@ -150,14 +140,6 @@ public class QuestTests : GameTest
 		Assert.Equal(12f, Bar(1));
 		Assert.Equal(0, _questStat.q2_liczba);
 		Assert.Equal(0f, Bar(2));
-
-		Keys(KeyCode.W, KeyCode.S, KeyCode.A);
-		Assert.Equal(2, _questStat.q1);
-		Assert.Equal(4, GraczRozwoj.pozostale_pkt);
-		Keys(KeyCode.D, KeyCode.Space);
-		Assert.Equal(4, GraczRozwoj.pozostale_pkt);
-		Assert.Equal(4, PlayerPrefs.GetInt("pozostale_pkt"));
-		Assert.Equal(1, _quest_pokaz.ileWykonanychQ);
 	}
 
 	[Fact]

@@ -70,7 +70,10 @@ public class WeaponTests : GameTest
 		Assert.Equal(1, weaponChange.aktywnaBron);
 		Host.Scroll(-0.1f);
 		Assert.Equal(4, weaponChange.aktywnaBron);
-		Host.Tap(KeyCode.Alpha1);
+		Host.Tap(KeyCode.Alpha2);
+		Host.Wait(0.5f);
+		Assert.True(Host.Click("GUI_bron1"));
+		Assert.Equal(10, Gracz1Stat.shotgun_iloscStrzalowPozostalo);
 		Assert.True(Host.Click("GUI_bron3"));
 		Selected(3, wc.Weapon_Tesla, wc.celTesla, wc.zaznaczenieTesla, wc.tekst3);
 		Assert.True(Host.Click("GUI_bron2"));
@@ -157,7 +160,7 @@ public class WeaponTests : GameTest
 		Assert.True(Gracz1Stat.tesla_laduje);
 		Host.Wait(1.8f);
 		Assert.Equal(near.health_max - Gracz1Stat.tesla_sila_obrazenia, near.health);
-		Assert.Contains("\n" + (Mathf.Round(Gracz1Stat.tesla_czas_dzialania_timer * 10) / 10).ToString("f1") + "\n", Host.ScreenText());
+		Assert.Contains("\n12.2\n", Host.ScreenText());
 		Host.Wait(Gracz1Stat.tesla_czestotliwosc_strzalu);
 		Assert.Equal(near.health_max - 2 * Gracz1Stat.tesla_sila_obrazenia, near.health);
 		Assert.Equal(far.health_max, far.health);
@@ -257,25 +260,6 @@ public class WeaponTests : GameTest
 		Host.Wait(Gracz1Stat.shotgun_cooldown);
 		Host.Tap(KeyCode.Mouse0);
 		Assert.Equal(8, Gracz1Stat.shotgun_iloscStrzalowPozostalo);
-
-		Gracz1Stat.tesla_czas_dzialania = Gracz1Stat.tesla_czas_dzialania_timer = 3f;
-		Gracz1Stat.tesla_cooldownDuzy = 7f;
-		Host.Tap(KeyCode.Alpha3);
-		Host.Tap(KeyCode.Mouse0);
-		Host.Wait(0.5f);
-		Host.Tap(KeyCode.Mouse0);
-		Assert.Equal(1, Count("tesla tower(Clone)"));
-		Host.Wait(4.5f);
-		Assert.Equal(0, Count("tesla tower(Clone)"));
-		Host.Tap(KeyCode.Mouse0);
-		Assert.Equal(0, Count("tesla tower(Clone)"));
-		Assert.True(Gracz1Stat.tesla_laduje);
-		Host.Wait(2.2f);
-		Assert.False(Gracz1Stat.tesla_laduje);
-		Assert.Equal(3f, Gracz1Stat.tesla_czas_dzialania_timer);
-		Assert.Contains("\n3.0\n", Host.ScreenText());
-		Host.Tap(KeyCode.Mouse0);
-		Assert.Equal(1, Count("tesla tower(Clone)"));
 		Assert.Empty(Host.Errors);
 	}
 

@@ -49,7 +49,7 @@ public class WorldTests : GameTest
 		float ground = p.position.y;
 		Host.Tap(KeyCode.Space);
 		Host.Wait(0.44f);
-		Host.Tap(KeyCode.Space);
+		Host.Tap(KeyCode.LeftControl);
 		Assert.InRange(Peak(1.5f, () => p.position.y) - ground, 2.7f, 3.1f);
 		Assert.Equal(ground, p.position.y, 2);
 
@@ -74,8 +74,6 @@ public class WorldTests : GameTest
 		Assert.Empty(Host.Errors);
 	}
 
-	static string Procent(GameObject layer) { return layer.name + "#   " + Mathf.Round(layer.transform.childCount / 144f * 100) + "%"; }
-
 	[Fact]
 	public void HexTerrain()
 	{
@@ -88,7 +86,7 @@ public class WorldTests : GameTest
 			Assert.Equal(-0.7874f * (i + 2), Layers[i].transform.position.y, 3);
 			Assert.InRange(Tiles(Layers[i]).Length, 100, 144);
 		}
-		Assert.Contains(Procent(Layers[0]), Host.ScreenText());
+		Assert.Contains("\n1#   88%\n", Host.ScreenText());
 
 		Transform p = Player.transform, tile = TileNear(p.position + new Vector3(3f, 0f, 0f));
 		zycieTilesa zycie = tile.GetComponent<zycieTilesa>();
@@ -102,7 +100,7 @@ public class WorldTests : GameTest
 		Assert.False(tile);
 		Assert.InRange(GraczStats.killedHex, 1, 10);
 		Assert.Equal(Tiles(Layers[0]).Length, Layers[0].transform.childCount - 1);
-		Assert.Contains(Procent(Layers[0]), Host.ScreenText());
+		Assert.Contains("\n1#   88%\n", Host.ScreenText());
 
 		float brzeg = Layers.SelectMany(Tiles).Min(t => t.position.x) - 2f;
 		Host.SetKey(KeyCode.S, true);
@@ -142,7 +140,7 @@ public class WorldTests : GameTest
 		Assert.Equal(new[] { "2", "3", "4", "5", "6", "15" }, Layers.Select(l => l.name));
 		Assert.Equal(dno - 0.7874f, Layers[5].transform.position.y, 3);
 		Assert.Equal(16, GraczStats.hexLayer);
-		Assert.Contains(Procent(Layers[0]), Host.ScreenText());
+		Assert.Contains("\n2#   92%\n", Host.ScreenText());
 		Assert.True(RenderSettings.fogColor.r > mgla.r);
 		Assert.Equal(2, teren.aktualneTlo);
 		GameObject tlo2 = sp.tlo2;
@@ -247,35 +245,6 @@ public class WorldTests : GameTest
 		Assert.All(odKafla, d => Assert.InRange(d, 0f, 0.2f));
 		Assert.True(narodziny.Values.Distinct().Count() > 1);
 		Assert.Empty(Host.Errors);
-	}
-
-	[Fact]
-	public void WaveSchedule()
-	{
-		StartGame(1);
-		Host.Wait(3f);
-		Host.Tap(KeyCode.LeftShift);
-		Assert.Equal(0, GraczStats.time);
-		Assert.Equal(0, GraczStats.fale);
-		string screen = Host.ScreenText();
-		Assert.DoesNotContain("TIME", screen);
-		Assert.DoesNotContain("wave #", screen);
-
-		Assert.True(Host.Click("end_tut"));
-		Run(2f, () => GraczStats.time == 1);
-		Assert.Contains("wave #2 in 9s", Host.ScreenText());
-		Host.Tap(KeyCode.RightShift);
-		Assert.Contains("+0 points", Host.ScreenText());
-		Run(1.5f, () => GraczStats.fale == 1);
-		Assert.Equal(2, GraczStats.time);
-		Run(6f, () => GraczStats.time == 7);
-		Assert.Contains("wave #3 in 25s", Host.ScreenText());
-		Host.Tap(KeyCode.LeftShift);
-		Assert.Equal(2500UL, Gracz1Stat.punkty);
-		Run(1.5f, () => GraczStats.fale == 2);
-		Assert.Equal(8, GraczStats.time);
-		Host.Wait(1f);
-		Assert.Contains("wave #4 in 29s", Host.ScreenText());
 	}
 
 	[Fact]

@@ -84,8 +84,8 @@ public class play_btn : MonoBehaviour {
 		//////////////// BUFFY //////////////////
 		
 		if(GraczRozwoj.buffy_pkt >= GraczRozwoj.buffy_bonus1){
-			Gracz1Stat.Znajdzki_CzasNaPlanszy = 10f;
-		} else {Gracz1Stat.Znajdzki_CzasNaPlanszy = 5f;}
+			Gracz1Stat.Znajdzki_CzasNaPlanszySkladowa = 10f;
+		} else {Gracz1Stat.Znajdzki_CzasNaPlanszySkladowa = 5f;}
 		
 		return 1;
 	}

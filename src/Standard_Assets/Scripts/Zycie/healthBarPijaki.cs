@@ -12,11 +12,13 @@ public class healthBarPijaki : MonoBehaviour
 
     private _quest __quest;
     private pijakaNieZyje smierc;
+    private Kolidery kolidery;
 
     public virtual void Start()
     {
         __quest = (_quest)GameObject.FindGameObjectWithTag("_questy").GetComponent(typeof(_quest));
         smierc = (pijakaNieZyje)GetComponent(typeof(pijakaNieZyje));
+        kolidery = (Kolidery)GetComponent(typeof(Kolidery));
         UaktualnijPasekZycia();
     }
 
@@ -34,7 +36,13 @@ public class healthBarPijaki : MonoBehaviour
         if (Gracz1Stat.niesmiertelny || !Gracz1Stat.zyje) return;
         Gracz1Stat.zycie -= ile;
         if (_questStat.q24 == 1) __quest.q24_dodaj(ile);
-        if (Gracz1Stat.zycie <= 0)
+        if (Gracz1Stat.zycie <= 0 && kolidery.ico_ressurection.gameObject.active)
+        {
+            //bonus zycia 3 - wskrzeszenie raz na gre
+            kolidery.ico_ressurection.gameObject.active = false;
+            Gracz1Stat.zycie = Gracz1Stat.zycie_maxIlosc;
+        }
+        else if (Gracz1Stat.zycie <= 0)
         {
             Gracz1Stat.zycie = 0;
             Gracz1Stat.zyje = false;
