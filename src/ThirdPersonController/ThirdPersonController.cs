@@ -19,7 +19,6 @@ public enum Fade {
 [System.Serializable]
 public class ThirdPersonController : MonoBehaviour {
 	public float grawitacja = 20;
-	public CharacterState stan;
 	private CharacterController controller;
 	private float predkoscPionowa;
 	private bool drugiSkok;
@@ -49,6 +48,5 @@ public class ThirdPersonController : MonoBehaviour {
 		predkoscPionowa -= grawitacja * Time.deltaTime;
 
 		controller.Move((ruch + new Vector3(0, predkoscPionowa, 0)) * Time.deltaTime);
-		stan = !controller.isGrounded ? CharacterState.Jumping : (ruch != Vector3.zero ? CharacterState.Running : CharacterState.Idle);
 	}
 }

@@ -15,7 +15,6 @@ namespace UnityEngine
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
 	public sealed class WaitForEndOfFrame : YieldInstruction { }
-	public sealed class WaitForFixedUpdate : YieldInstruction { }
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal MonoBehaviour owner;
@@ -186,13 +185,13 @@ namespace UnityEngine
 			{
 				mb.awoken = true;
 				FillEmpty(mb);
-				Call(mb, "Awake", null, false);
-				Call(mb, "Main", null, false);
+				Call(mb, "Awake", null);
+				Call(mb, "Main", null);
 			}
 			if (mb.enabled && !mb.enabledSent && !mb.destroyed && mb.gameObject.activeInHierarchy)
 			{
 				mb.enabledSent = true;
-				Call(mb, "OnEnable", null, false);
+				Call(mb, "OnEnable", null);
 			}
 		}
 
@@ -226,7 +225,7 @@ namespace UnityEngine
 				else if (!after && mb.enabledSent)
 				{
 					mb.enabledSent = false;
-					Call(mb, "OnDisable", null, false);
+					Call(mb, "OnDisable", null);
 					StopCoroutines(mb, null);
 				}
 			}
@@ -239,18 +238,8 @@ namespace UnityEngine
 			else if (mb.enabledSent)
 			{
 				mb.enabledSent = false;
-				Call(mb, "OnDisable", null, false);
+				Call(mb, "OnDisable", null);
 			}
-		}
-
-		internal static Type FindType(string name)
-		{
-			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-			{
-				Type t = a.GetType(name) ?? a.GetType("UnityEngine." + name);
-				if (t != null) return t;
-			}
-			return null;
 		}
 
 		internal static MethodInfo Method(Type type, string name)
@@ -267,9 +256,8 @@ namespace UnityEngine
 		}
 
 		// Sends a message to one behaviour; a method returning IEnumerator runs as a coroutine.
-		internal static bool Call(MonoBehaviour mb, string name, object arg, bool always)
+		internal static bool Call(MonoBehaviour mb, string name, object arg)
 		{
-			if (name == "Reset") return false;
 			MethodInfo m = Method(mb.GetType(), name);
 			if (m == null) return false;
 			object[] args = null;
@@ -294,7 +282,7 @@ namespace UnityEngine
 		static void Broadcast(string message)
 		{
 			foreach (MonoBehaviour mb in behaviours.ToArray())
-				if (Runs(mb) && mb.started) Call(mb, message, null, false);
+				if (Runs(mb) && mb.started) Call(mb, message, null);
 		}
 
 		// ---- coroutines ----
@@ -353,10 +341,6 @@ namespace UnityEngine
 		{
 			invokes.RemoveAll(i => i.owner == (object)owner && (method == null || i.method == method));
 		}
-		internal static bool IsInvoking(MonoBehaviour owner, string method)
-		{
-			return invokes.Exists(i => i.owner == (object)owner && (method == null || i.method == method));
-		}
 		static void RunInvokes()
 		{
 			foreach (Invocation i in invokes.ToArray())
@@ -365,7 +349,7 @@ namespace UnityEngine
 				if (Time.time < i.at || !invokes.Contains(i)) continue;
 				if (i.repeat >= 0f) i.at += Mathf.Max(i.repeat, 0.0001f);
 				else invokes.Remove(i);
-				if (i.owner.gameObject.activeInHierarchy) Call(i.owner, i.method, null, true);
+				if (i.owner.gameObject.activeInHierarchy) Call(i.owner, i.method, null);
 			}
 		}
 
@@ -406,8 +390,8 @@ namespace UnityEngine
 			MonoBehaviour mb = c as MonoBehaviour;
 			if (mb != null)
 			{
-				if (mb.enabledSent) { mb.enabledSent = false; Call(mb, "OnDisable", null, false); }
-				if (mb.awoken) Call(mb, "OnDestroy", null, false);
+				if (mb.enabledSent) { mb.enabledSent = false; Call(mb, "OnDisable", null); }
+				if (mb.awoken) Call(mb, "OnDestroy", null);
 				behaviours.Remove(mb);
 				StopCoroutines(mb, null);
 				CancelInvoke(mb, null);
@@ -439,7 +423,7 @@ namespace UnityEngine
 				foreach (Component c in go.components.ToArray())
 					if (c is MonoBehaviour && Awake(c)) Wake((MonoBehaviour)c);
 			foreach (MonoBehaviour mb in behaviours.ToArray())
-				if (mb.awoken && !mb.destroyed && mb.gameObject.activeInHierarchy) Call(mb, "OnLevelWasLoaded", Application.loadedLevel, false);
+				if (mb.awoken && !mb.destroyed && mb.gameObject.activeInHierarchy) Call(mb, "OnLevelWasLoaded", Application.loadedLevel);
 			ProcessDestroys(); // objects destroyed in Awake are gone before the first Start, as in Unity's loading frame
 		}
 
@@ -452,7 +436,7 @@ namespace UnityEngine
 				Time.Advance(Host.FrameTime);
 				Input.NextFrame();
 				foreach (MonoBehaviour mb in behaviours.ToArray())
-					if (Runs(mb) && !mb.started) { mb.started = true; Call(mb, "Start", null, false); }
+					if (Runs(mb) && !mb.started) { mb.started = true; Call(mb, "Start", null); }
 				for (int i = 0; i < Time.fixedSteps; i++) { Broadcast("FixedUpdate"); Physics.Step(Time.fixedDeltaTime); }
 				MouseEvents();
 				Broadcast("Update");
@@ -473,7 +457,7 @@ namespace UnityEngine
 			foreach (Component c in go.components.ToArray())
 			{
 				MonoBehaviour mb = c as MonoBehaviour;
-				if (mb != null && Runs(mb)) Call(mb, message, null, false);
+				if (mb != null && Runs(mb)) Call(mb, message, null);
 			}
 		}
 

@@ -75,7 +75,6 @@ namespace UnityEngine
 		public Material material = new Material();
 		public int fontSize;
 		public Vector2 pixelOffset;
-		public Color color = Color.white;
 		internal override Rect GetScreenRect()
 		{
 			Vector3 p = transform.position;
@@ -134,7 +133,6 @@ namespace UnityEngine
 
 	public static class RenderSettings
 	{
-		public static bool fog;
 		public static Color fogColor = Color.grey;
 	}
 
@@ -158,16 +156,14 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1f, pitch = 1f;
-		public bool loop, mute, playOnAwake = true, ignoreListenerVolume;
+		public bool ignoreListenerVolume;
 		public int playCount;
 		public AudioClip lastOneShot;
 		bool playing;
 		public bool isPlaying { get { return playing && !AudioListener.pause; } }
 		public void Play() { playing = true; playCount++; }
-		public void Stop() { playing = false; }
 		public void Pause() { playing = false; }
 		public void PlayOneShot(AudioClip c) { lastOneShot = c; playCount++; }
-		public void PlayOneShot(AudioClip c, float volumeScale) { PlayOneShot(c); }
 	}
 
 	public class AudioListener : Behaviour
@@ -176,10 +172,10 @@ namespace UnityEngine
 		public static bool pause;
 	}
 
-	public class AnimationClip : Object { public float length = 1f; }
+	public class AnimationClip : Object { }
 	public class AnimationState
 	{
-		public float speed = 1f, time, length = 1f;
+		public float speed = 1f;
 		public AnimationClip clip;
 		public string name;
 		public static implicit operator bool(AnimationState s) { return s != null; }
@@ -201,23 +197,11 @@ namespace UnityEngine
 			}
 		}
 		public void AddClip(AnimationClip c, string name) { states[name] = new AnimationState { name = name, clip = c }; }
-		public bool Play() { playing = clip != null ? clip.name : ""; return true; }
 		public bool Play(string name) { playing = name; return true; }
-		public void Stop() { playing = null; }
-		public bool isPlaying { get { return playing != null; } }
 	}
 
 	public class ParticleSystem : Component
 	{
-		public float emissionRate = 10f, startSpeed = 5f, startSize = 1f, startLifetime = 5f, duration = 5f, playbackSpeed = 1f;
-		public Color startColor = Color.white;
-		public bool enableEmission = true, loop = true, playOnAwake = true;
-		bool playing;
-		public int emitted;
-		public bool isPlaying { get { return playing; } }
-		public void Play() { playing = true; }
-		public void Stop() { playing = false; }
-		public void Pause() { playing = false; }
-		public void Emit(int count) { emitted += count; }
+		public float duration = 5f;
 	}
 }

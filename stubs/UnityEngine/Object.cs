@@ -29,9 +29,7 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
 		public static implicit operator bool(Object o) { return !IsNull(o); }
 
-		public static Object Instantiate(Object original) { return Cloner.Clone(original, null, null); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Cloner.Clone(original, position, rotation); }
-		public static T Instantiate<T>(T original) where T : Object { return (T)Cloner.Clone(original, null, null); }
 		public static void Destroy(Object obj) { Destroy(obj, 0f); }
 		public static void Destroy(Object obj, float t) { if (obj) Engine.ScheduleDestroy(obj, t); }
 		public static void DestroyObject(Object obj) { Destroy(obj, 0f); }
@@ -69,7 +67,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public int layer;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) : this(name, null) { }
 		public GameObject(string name, params Type[] types)
 		{
@@ -89,7 +86,6 @@ namespace UnityEngine
 			get { return activeSelfState && !destroyed && (tr.parent == null || tr.parent.gameObject.activeInHierarchy); }
 		}
 		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
-		public bool CompareTag(string t) { return tag == t; }
 
 		public void SetActive(bool value)
 		{
@@ -121,7 +117,6 @@ namespace UnityEngine
 			return c;
 		}
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
-		public Component AddComponent(string className) { return AddComponent(Engine.FindType(className)); }
 
 		public Component GetComponent(Type type)
 		{
@@ -138,7 +133,6 @@ namespace UnityEngine
 		{
 			return components.FindAll(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray();
 		}
-		public T[] GetComponents<T>() where T : class { return Array.ConvertAll(GetComponents(typeof(T)), c => c as T); }
 		public Component GetComponentInChildren(Type type)
 		{
 			if (!activeInHierarchy) return null;
@@ -151,14 +145,12 @@ namespace UnityEngine
 			}
 			return null;
 		}
-		public T GetComponentInChildren<T>() where T : class { return GetComponentInChildren(typeof(T)) as T; }
 		public Component[] GetComponentsInChildren(Type type)
 		{
 			List<Component> found = new List<Component>(GetComponents(type));
 			foreach (Transform ch in tr.children) found.AddRange(ch.gameObject.GetComponentsInChildren(type));
 			return found.ToArray();
 		}
-		public T[] GetComponentsInChildren<T>() where T : class { return Array.ConvertAll(GetComponentsInChildren(typeof(T)), c => c as T); }
 
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
@@ -167,29 +159,6 @@ namespace UnityEngine
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 		public Collider collider { get { return GetComponent<Collider>(); } }
 		public Camera camera { get { return GetComponent<Camera>(); } }
-		public Animation animation { get { return GetComponent<Animation>(); } }
-		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
-
-		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-		public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
-		public void SendMessage(string methodName, object value, SendMessageOptions options)
-		{
-			bool got = false;
-			foreach (Component c in components.ToArray())
-				if (c is MonoBehaviour && !c.destroyed) got |= Engine.Call((MonoBehaviour)c, methodName, value, true);
-			if (!got && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("SendMessage " + methodName + " has no receiver on " + name);
-		}
-		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object value) { BroadcastMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
-		public void BroadcastMessage(string methodName, object value, SendMessageOptions options)
-		{
-			if (!activeInHierarchy) return;
-			SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
-			foreach (Transform ch in tr.children.ToArray()) ch.gameObject.BroadcastMessage(methodName, value, options);
-		}
 
 		public static GameObject Find(string name)
 		{
@@ -222,8 +191,6 @@ namespace UnityEngine
 		}
 	}
 
-	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-
 	public class Component : Object
 	{
 		internal GameObject go;
@@ -239,27 +206,14 @@ namespace UnityEngine
 		public Component GetComponent(string type) { return go.GetComponent(type); }
 		public Component[] GetComponents(Type type) { return go.GetComponents(type); }
 		public Component GetComponentInChildren(Type type) { return go.GetComponentInChildren(type); }
-		public T GetComponentInChildren<T>() where T : class { return go.GetComponentInChildren<T>(); }
 		public Component[] GetComponentsInChildren(Type type) { return go.GetComponentsInChildren(type); }
-		public T[] GetComponentsInChildren<T>() where T : class { return go.GetComponentsInChildren<T>(); }
 
 		public Renderer renderer { get { return go.renderer; } }
 		public AudioSource audio { get { return go.audio; } }
 		public GUITexture guiTexture { get { return go.guiTexture; } }
 		public GUIText guiText { get { return go.guiText; } }
 		public Rigidbody rigidbody { get { return go.rigidbody; } }
-		public Collider collider { get { return go.collider; } }
 		public Camera camera { get { return go.camera; } }
-		public Animation animation { get { return go.animation; } }
-		public ParticleSystem particleSystem { get { return go.particleSystem; } }
-
-		public void SendMessage(string methodName) { go.SendMessage(methodName); }
-		public void SendMessage(string methodName, object value) { go.SendMessage(methodName, value); }
-		public void SendMessage(string methodName, object value, SendMessageOptions options) { go.SendMessage(methodName, value, options); }
-		public void SendMessage(string methodName, SendMessageOptions options) { go.SendMessage(methodName, options); }
-		public void BroadcastMessage(string methodName) { go.BroadcastMessage(methodName); }
-		public void BroadcastMessage(string methodName, object value) { go.BroadcastMessage(methodName, value); }
-		public void BroadcastMessage(string methodName, object value, SendMessageOptions options) { go.BroadcastMessage(methodName, value, options); }
 	}
 
 	public class Behaviour : Component
@@ -283,22 +237,9 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
 		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
-		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-		public Coroutine StartCoroutine(string methodName, object value)
-		{
-			MethodInfo m = Engine.Method(GetType(), methodName);
-			object[] args = m.GetParameters().Length == 1 ? new object[] { value } : null;
-			return Engine.StartCoroutine(this, (IEnumerator)m.Invoke(this, args), methodName);
-		}
 
-		public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1f); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
 		public void CancelInvoke() { Engine.CancelInvoke(this, null); }
-		public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
-		public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
-		public bool IsInvoking() { return Engine.IsInvoking(this, null); }
-
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public class Transform : Component, IEnumerable
@@ -353,11 +294,9 @@ namespace UnityEngine
 			get { return parentT == null ? localRotation : parentT.rotation * localRotation; }
 			set { localRotation = parentT == null ? value : Quaternion.Inverse(parentT.rotation) * value; }
 		}
-		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
 		public Vector3 up { get { return rotation * Vector3.up; } }
-		public Vector3 right { get { return rotation * Vector3.right; } }
 
 		public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
@@ -371,7 +310,6 @@ namespace UnityEngine
 
 		public void Translate(Vector3 v) { Translate(v, Space.Self); }
 		public void Translate(Vector3 v, Space relativeTo) { position += relativeTo == Space.Self ? rotation * v : v; }
-		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
 		public void Rotate(Vector3 euler) { Rotate(euler, Space.Self); }
 		public void Rotate(Vector3 euler, Space relativeTo)
 		{
@@ -379,7 +317,6 @@ namespace UnityEngine
 			else rotation = Quaternion.Euler(euler) * rotation;
 		}
 		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
-		public void Rotate(Vector3 axis, float angle) { localRotation = localRotation * Quaternion.AngleAxis(angle, axis); }
 		public void LookAt(Transform target) { LookAt(target.position); }
 		public void LookAt(Vector3 point) { LookAt(point, Vector3.up); }
 		public void LookAt(Vector3 point, Vector3 worldUp)

@@ -91,9 +91,7 @@ namespace UnityEngine
 		public static bool GetKey(KeyCode k) { return now.Contains(k); }
 		public static bool GetKeyDown(KeyCode k) { return now.Contains(k) && !before.Contains(k); }
 		public static bool GetKeyUp(KeyCode k) { return !now.Contains(k) && before.Contains(k); }
-		public static bool GetKey(string name) { return GetKey(Code(name)); }
 		public static bool GetKeyDown(string name) { return GetKeyDown(Code(name)); }
-		public static bool GetKeyUp(string name) { return GetKeyUp(Code(name)); }
 		public static bool GetMouseButton(int b) { return GetKey(KeyCode.Mouse0 + b); }
 		public static bool GetMouseButtonDown(int b) { return GetKeyDown(KeyCode.Mouse0 + b); }
 		public static bool GetMouseButtonUp(int b) { return GetKeyUp(KeyCode.Mouse0 + b); }
@@ -108,7 +106,6 @@ namespace UnityEngine
 			}
 			throw new ArgumentException("Input Button " + name + " is not setup.");
 		}
-		public static bool GetButton(string name) { return Array.Exists(Button(name), GetKey); }
 		public static bool GetButtonDown(string name) { return Array.Exists(Button(name), GetKeyDown); }
 
 		public static float GetAxis(string name)
@@ -160,16 +157,9 @@ namespace UnityEngine
 
 		static void Set(string key, object value) { values[key] = value; Save(); }
 		public static void SetInt(string key, int value) { Set(key, value); }
-		public static void SetFloat(string key, float value) { Set(key, value); }
-		public static void SetString(string key, string value) { Set(key, value); }
 		public static int GetInt(string key) { return GetInt(key, 0); }
 		public static int GetInt(string key, int d) { object v; return values.TryGetValue(key, out v) && v is int ? (int)v : d; }
-		public static float GetFloat(string key) { return GetFloat(key, 0f); }
-		public static float GetFloat(string key, float d) { object v; return values.TryGetValue(key, out v) && v is float ? (float)v : d; }
-		public static string GetString(string key) { return GetString(key, ""); }
-		public static string GetString(string key, string d) { object v; return values.TryGetValue(key, out v) && v is string ? (string)v : d; }
 		public static bool HasKey(string key) { return values.ContainsKey(key); }
-		public static void DeleteKey(string key) { values.Remove(key); Save(); }
 		public static void DeleteAll() { values.Clear(); Save(); }
 	}
 
@@ -183,7 +173,6 @@ namespace UnityEngine
 		// What the player reports: not a web player here. A test may set them the way the web player reports them.
 		public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
 		public static string absoluteURL = "";
-		public static bool isQuitting { get; private set; }
 
 		internal static void Reset()
 		{
@@ -192,29 +181,20 @@ namespace UnityEngine
 			loadedLevel = -1;
 			platform = RuntimePlatform.LinuxPlayer;
 			absoluteURL = "";
-			isQuitting = false;
 		}
 		internal static void SetLevel(string name, int index) { loadedLevelName = name; loadedLevel = index; }
 		public static void LoadLevel(string name) { Engine.RequestLoad(name); }
-		public static void LoadLevel(int index) { Engine.RequestLoad(Engine.sceneOrder[index]); }
 		public static void OpenURL(string url) { openedURLs.Add(url); }
-		public static void Quit() { isQuitting = true; }
 	}
 
 	public static class Debug
 	{
-		public static void Log(object message) { }
 		public static void LogError(object message) { Host.Errors.Add(Convert.ToString(message)); Console.Error.WriteLine("Error: " + message); }
 		public static void LogException(Exception e) { Host.Errors.Add(e.ToString()); Console.Error.WriteLine("Exception: " + e); }
 	}
 
 	[AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }
 	[AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteInEditMode : Attribute { }
-	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-	public sealed class RequireComponent : Attribute { public RequireComponent(Type t) { } }
-	[AttributeUsage(AttributeTargets.Class)]
-	public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menu) { } }
 }
 
 namespace Boo.Lang.Runtime
@@ -234,7 +214,6 @@ namespace UnityScript.Lang
 {
 	public class Array : System.Collections.Generic.List<object>
 	{
-		public Array() { }
 		public Array(params object[] items) : base(items) { }
 		public System.Array ToBuiltin(Type type)
 		{
