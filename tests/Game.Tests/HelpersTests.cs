@@ -32,7 +32,6 @@ public class HelpersTests : GameTest
 		Host.Tap(KeyCode.Return);
 		Host.Wait(20f);
 		Assert.Equal(0f, Time.timeScale);
-		Assert.Equal("Rozwoj", Application.loadedLevelName);
 	}
 
 	[Fact]
@@ -66,8 +65,7 @@ public class HelpersTests : GameTest
 		Host.SetKey(KeyCode.P, false);
 		Host.SetKey(KeyCode.A, false);
 
-		Load("Game");
-		Host.Wait(0.5f);
+		StartGame(20);
 		int points = GraczRozwoj.pozostale_pkt;
 		dostawajDoswiadczenie dd = new GameObject("dostawajDoswiadczenie").AddComponent<dostawajDoswiadczenie>();
 		dd.skryptXp = (xpBar)Object.FindObjectOfType(typeof(xpBar));

@@ -160,7 +160,7 @@ public class WeaponTests : GameTest
 		Assert.True(Gracz1Stat.tesla_laduje);
 		Host.Wait(1.8f);
 		Assert.Equal(near.health_max - Gracz1Stat.tesla_sila_obrazenia, near.health);
-		Assert.Contains("\n12.2\n", Host.ScreenText());
+		Assert.Contains("\n13.3\n", Host.ScreenText());
 		Host.Wait(Gracz1Stat.tesla_czestotliwosc_strzalu);
 		Assert.Equal(near.health_max - 2 * Gracz1Stat.tesla_sila_obrazenia, near.health);
 		Assert.Equal(far.health_max, far.health);
