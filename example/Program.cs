@@ -27,7 +27,8 @@ public static class Program
 				case "release": Host.SetKey(Key(arg), false); Host.Frame(); break;
 				case "tap": Host.Tap(Key(arg)); break;
 				case "mouse":
-					string[] xy = arg.Split(' ');
+					string[] xy = arg.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+					if (xy.Length != 2) { Console.WriteLine("mouse takes X Y: " + line); break; }
 					Host.SetMouse(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture));
 					Host.Frame();
 					break;

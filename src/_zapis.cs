@@ -79,19 +79,24 @@ public class _zapis : MonoBehaviour {
 			case 11: PlayerPrefs.SetInt("q11_liczba", _questStat.q11_liczba); break; 
 			case 12: PlayerPrefs.SetInt("q12_liczba", _questStat.q12_liczba); break; 
 			case 15: PlayerPrefs.SetInt("q15_liczba", _questStat.q15_liczba); break; 
+			case 20: PlayerPrefs.SetInt("q20_liczba", _questStat.q20_liczba); break; 
 			case 21: PlayerPrefs.SetInt("q21_liczba", _questStat.q21_liczba); break; 
 			case 22: PlayerPrefs.SetInt("q22_liczba", _questStat.q22_liczba); break; 
 			case 24: PlayerPrefs.SetInt("q24_liczba", (int)_questStat.q24_liczba); break; 
 			case 27: PlayerPrefs.SetInt("q27_liczba", _questStat.q27_liczba); break; 
+			case 29: PlayerPrefs.SetInt("q29_liczba", _questStat.q29_liczba); break; 
 			case 30: PlayerPrefs.SetInt("q30_liczba", _questStat.q30_liczba); break; 
 			case 33: PlayerPrefs.SetInt("q33_liczba", _questStat.q33_liczba); break; 
 			case 34: PlayerPrefs.SetInt("q34_liczba", (int)_questStat.q34_liczba); break; 
 			case 35: PlayerPrefs.SetInt("q35_liczba", _questStat.q35_liczba); break; 
+			case 36: PlayerPrefs.SetInt("q36_liczba", _questStat.q36_liczba); break; 
 			case 37: PlayerPrefs.SetInt("q37_liczba", _questStat.q37_liczba); break; 
 			case 38: PlayerPrefs.SetInt("q38_liczba", (int)_questStat.q38_liczba); break; 
+			case 43: PlayerPrefs.SetInt("q43_liczba", _questStat.q43_liczba); break; 
 			case 44: PlayerPrefs.SetInt("q44_liczba", _questStat.q44_liczba); break; 
 			case 46: PlayerPrefs.SetInt("q46_liczba", _questStat.q46_liczba); break; 
 			case 48: PlayerPrefs.SetInt("q48_liczba", _questStat.q48_liczba); break; 
+			case 49: PlayerPrefs.SetInt("q49_liczba", _questStat.q49_liczba); break; 
 		}
 	}
 	

@@ -61,7 +61,7 @@ public class cam_lookAtCamTlo : UnityEngine.MonoBehaviour {
     public virtual System.Collections.IEnumerator Dodawaj() {
         bool aktywny = true;
         if (((((pozycjaStatow) (gameObject.GetComponent(typeof(pozycjaStatow)))).enabled == aktywny) || (((pozycjaHelp) (gameObject.GetComponent(typeof(pozycjaHelp)))).enabled == aktywny)) || (((pozycjaCredits) (gameObject.GetComponent(typeof(pozycjaCredits)))).enabled == aktywny)) {
-            while (pozStat < 180) {
+            if (pozStat < 180) {
                 pozStat += 0.5F;
                 yield return new UnityEngine.WaitForEndOfFrame();
             }

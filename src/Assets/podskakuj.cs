@@ -41,10 +41,10 @@ public class podskakuj : MonoBehaviour
         czas = 0;
         yield return new UnityEngine.WaitForSeconds(UnityEngine.Random.Range(czekajOd, czekajDo));
         int oIlePowiekszyc = UnityEngine.Random.Range(oIlePowiekszycOd, oIlePowiekszycDo);
-        oIleSpowolnic *= UnityEngine.Random.Range(0.8f, 1.2f);
+        float spowolnienie = oIleSpowolnic * UnityEngine.Random.Range(0.8f, 1.2f);
         while (czas < 1)
         {
-            czas += 0.016f * oIleSpowolnic;
+            czas += Time.deltaTime * spowolnienie;
             wielkosc = Bounce(czas);
             guiText.fontSize = (int)(wielkoscFontu + wielkosc * oIlePowiekszyc);
             if (guiTextOBW)

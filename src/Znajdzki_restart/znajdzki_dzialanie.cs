@@ -52,7 +52,8 @@ public class znajdzki_dzialanie : MonoBehaviour
 			
 			//nie chce pobierac jedno po drugim, ani tez dwa razy z rzedu
 			
-			while(ZnajdzkaPref.name == "powerup_InstantLevel" && czasLvl > GraczStats.time || ostatniaZnajdzka == ZnajdzkaPref.name)
+			System.Predicate<GameObject> nieTeraz = z => z.name == "powerup_InstantLevel" && czasLvl > GraczStats.time || ostatniaZnajdzka == z.name;
+			while(nieTeraz(ZnajdzkaPref) && !ZnajdzkiLista.TrueForAll(nieTeraz))
 				ZnajdzkaPref = LosujZn();
 			
 			if(ZnajdzkaPref.name == "powerup_InstantLevel") czasLvl = GraczStats.time + czasMiedzyLvl;

@@ -55,7 +55,7 @@ public class WiazkaLR : MonoBehaviour
 		Vector3 P = Vector3.zero;
 		for (int i = 0; i < numberOfPoints; i++) {
 			
-			float t2 = i / (numberOfPoints - 1.0f);
+			float t2 = numberOfPoints > 1 ? i / (numberOfPoints - 1.0f) : 0;
 			P = (2.0F * t2 * t2 * t2 - 3.0F * t2 * t2 + 1.0F) * P0 +
 				(t2 * t2 * t2 - 2.0F * t2 * t2 + t2) * T0 +
 				(-2.0F * t2 * t2 * t2 + 3.0F * t2 * t2) * P1 +

@@ -351,6 +351,8 @@ public class MobTests : GameTest
 		Assert.Equal(50, Gracz1Stat.lvl);
 		Assert.Equal(50, PlayerPrefs.GetInt("lvl"));
 		Assert.Equal(6, GraczRozwoj.pozostale_pkt);
+		xb.PodliczXp();
+		Assert.Equal(Screen.width, xb.wo.pixelInset.width);
 		Assert.Empty(Host.Errors);
 	}
 

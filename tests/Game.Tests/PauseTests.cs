@@ -49,7 +49,7 @@ public class PauseTests : GameTest
 		Assert.Equal(1f, AudioListener.volume);
 
 		GameObject.FindWithTag("_teren").GetComponent<teren2>().poziom = 71;
-		Host.Wait(4f);
+		Host.Wait(5f);
 		Assert.Equal(1, Gracz1Stat.bos);
 		AudioSource gra = muzyka.grajPierwszy ? muzyka.audioS2 : muzyka.audioS1;
 		Assert.Equal("muzykaBos", gra.clip.name);

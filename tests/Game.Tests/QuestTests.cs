@@ -140,6 +140,12 @@ public class QuestTests : GameTest
 		Assert.Equal(12f, Bar(1));
 		Assert.Equal(0, _questStat.q2_liczba);
 		Assert.Equal(0f, Bar(2));
+
+		for (int q = 1; q < 43; q++) PlayerPrefs.SetInt("q" + q, 4);
+		StartGame(5);
+		Assert.Equal(43, _questStat.aktywnyQuest1);
+		Die();
+		Assert.Equal(5, PlayerPrefs.GetInt("q43_liczba"));
 	}
 
 	[Fact]

@@ -35,7 +35,7 @@ public class _q_aktywne : MonoBehaviour {
 	
 		qA = GameObject.FindGameObjectsWithTag ("_q_aktywne");
 		if (qA.Length > 1)
-        DestroyObject (qA[1]);
+        DestroyObject (gameObject);
 	}
 	
 	

@@ -111,7 +111,7 @@ public class Kolidery : MonoBehaviour {
 			break;
 		case "powerup_immune":
 			if (powerup_immune_czasZakonczenia<czasAktualny) powerup_immune_czasZakonczenia = czasAktualny+(czas*0.5f);
-			else powerup_immune_czasZakonczenia += czas;
+			else powerup_immune_czasZakonczenia += czas*0.5f;
 			Gracz1Stat.niesmiertelny = true;
 			aura_immune.SetActiveRecursively(true);
 			ico_powerup_immune.gameObject.active =true;
@@ -245,7 +245,7 @@ public class Kolidery : MonoBehaviour {
 
 	void OnTriggerExit(Collider other) {
 		if ((other.gameObject.name=="SpowalniajacaKula1")||(other.gameObject.name=="SpowalniajacaKula2")) {
-			spowolnienieGracza=1.0F;
+			spowolnienieGracza = other.gameObject.name=="SpowalniajacaKula2" ? oIleSpowolnic1 : 1.0F; //mniejsza kula lezy w wiekszej
 			UstawSzybkosc();
 		}
 	}	

@@ -28,7 +28,7 @@ public class fadeToGame : MonoBehaviour {
 	        kolor = co.color; kolor.a = Mathf.Lerp(start, end, i); co.color = kolor;
 	                yield return null;
 	            }             
-	    kolor = co.color; kolor.a = 1; co.color = kolor;
+	    kolor = co.color; kolor.a = end; co.color = kolor;
 	}
 	
 		public virtual IEnumerator  Dzialaj (){

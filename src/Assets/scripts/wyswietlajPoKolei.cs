@@ -51,6 +51,9 @@ public class wyswietlajPoKolei : MonoBehaviour
 			yield return null;
 			i += Time.deltaTime * (1/length);
 		}
+		var koniec = co.color;
+		koniec.a = end;
+		co.color = koniec;
 	}
 	
 	public virtual void Awake ()

@@ -66,7 +66,7 @@ public class play_btn : MonoBehaviour {
 		
 		if(GraczRozwoj.obrazenia_pkt >= GraczRozwoj.obrazenia_bonus1){
 		Gracz1Stat.szansaNaKrytykSkladowa = 10;
-		}
+		} else { Gracz1Stat.szansaNaKrytykSkladowa = 5; }
 		if(GraczRozwoj.obrazenia_pkt >= GraczRozwoj.obrazenia_bonus3){
 		Gracz1Stat.szansaNaKrytykSkladowa = 20;
 		}

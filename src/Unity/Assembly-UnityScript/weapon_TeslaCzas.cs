@@ -78,7 +78,7 @@ public class weapon_TeslaCzas : MonoBehaviour
 
 	public virtual IEnumerator  OdliczanieLadowania()
 	{
-		int a = 1;
+		int a = 0;
 		while (a < Gracz1Stat.tesla_cooldownDuzy * 10)
 		{
 			Gracz1Stat.tesla_cooldownDuzy_timer -= 0.1f;

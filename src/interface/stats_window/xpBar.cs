@@ -84,6 +84,7 @@ public class xpBar : MonoBehaviour{
 					__quest.q43_dodaj(Gracz1Stat.lvl);
 				}
 				lvlMax = true;
+				przerwij = false;
 				return;
 			}
 			Gracz1Stat.xp = (Gracz1Stat.xp) - (Gracz1Stat.xpToNextLevel);
@@ -125,7 +126,7 @@ public class xpBar : MonoBehaviour{
 				}
 			}
 		}
-		{
+		if(!(lvlMax)){
 			float nowaSzerokosc = ((szerokosc) * ((Gracz1Stat.xp) / (Gracz1Stat.xpToNextLevel)));
 	var ramka = wo.pixelInset;
 	ramka.width = (float) nowaSzerokosc;

@@ -21,7 +21,7 @@ public class hitPoint : MonoBehaviour {
 
     public virtual void OnGUI() {
         screenPos = kamera.WorldToScreenPoint(gdzieHitPoint);
-        GUI.Label(new Rect(screenPos.x, screenPos.y, 80, 70), (-ileHitPoint).ToString());
+        GUI.Label(new Rect(screenPos.x, Screen.height - screenPos.y, 80, 70), (-ileHitPoint).ToString());
     }
 
     public virtual void Main () {

@@ -148,11 +148,11 @@ public class musicPlayer : MonoBehaviour
 		float start = fadeType == Fade.In ? 0.0f : glosnosc;
 		float end = fadeType == Fade.In ? glosnosc : 0.0f;
 		float i = 0.0f;
-		float step = glosnosc / timer;
+		float step = 1.0f / timer;
 
 		while (i <= 1.0f)
 		{
-			i += step * 0.1f;
+			i += step * Time.deltaTime;
 			if (audio == audioS1)
 				audioS1.volume = Mathf.Lerp(start, end, i);
 			else

@@ -13,7 +13,7 @@ public class obracaj : MonoBehaviour
 		rotacja += speed;
 		if (rotacja >= 360)
 		{
-			rotacja = 360 - rotacja;
+			rotacja = rotacja - 360;
 		}
 		Vector3 katy = transform.localEulerAngles;
 		katy.z = rotacja;

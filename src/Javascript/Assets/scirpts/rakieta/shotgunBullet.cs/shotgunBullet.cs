@@ -49,11 +49,6 @@ public class shotgunBullet : MonoBehaviour
 					{
 						Destroy(gameObject);
 					}
-					else
-					{
-						if (other.gameObject)
-							other.gameObject.GetComponent<healthBarMoba>().StartCoroutine(other.gameObject.GetComponent<healthBarMoba>().odejmijZycie(Gracz1Stat.shotgun_sila_obrazenia, "shotgun"));
-					}
 				}
 			}
 		}
