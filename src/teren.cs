@@ -197,7 +197,7 @@ public class teren2 : MonoBehaviour
 		
         float rate=(1.0f/czasZmianyMgly)+0.4f;
         while((t<1)&&(zmieniajKolor)){
-            t+= (Time.deltaTime) * (rate);
+            t+= (0.4f) * (rate);
             var kolor=Color.Lerp(col1,col2,t);
             odciecie.color=kolor;
 
@@ -320,7 +320,7 @@ public class teren2 : MonoBehaviour
 		for(int i=0; i<listaPoziomow.Count; i++){
 			if(listaPoziomow[i]==false){
 				((GUI_procentHexow)GUI_procentHexowGO.GetComponent(typeof(GUI_procentHexow))).UzupelnijListe(i,0);
-				listaPoziomow.Remove(listaPoziomow[i]);
+				listaPoziomow.RemoveAt(i--);
 			}else{
 				
 				int ileHexow=((poziom_procentHexow)(listaPoziomow[i].GetComponent(typeof(poziom_procentHexow)))).IloscHexow();
@@ -419,7 +419,7 @@ public class teren2 : MonoBehaviour
 		yield return StartCoroutine(SprawdzWszystkiePoziomy());
 		 
 		for(int i=0;i<ile;i++){
-		Object.DestroyObject(listaPoziomow[0]);
+		UsunPoziom();
 		    yield return new WaitForSeconds(0.3f);
 		}
 		   

@@ -20,7 +20,7 @@ public class losujCosNaTerenie : UnityEngine.MonoBehaviour {
         UnityEngine.Object.Instantiate(co, (wylosowanyHex.position + new UnityEngine.Vector3(0F, dodatkowaWysokosc, 0F)), UnityEngine.Quaternion.identity);
     }
     
-    public virtual System.Collections.IEnumerator RodzjMoba(UnityEngine.GameObject co, int dodatkowaWysokosc, int dodatkowyCzas2, bool pierwsze) {
+    public virtual System.Collections.IEnumerator RodzjMoba(UnityEngine.GameObject co, int dodatkowaWysokosc, float dodatkowyCzas2, bool pierwsze) {
         aktualnyPoziom = ((UnityEngine.GameObject) (((spawn1) (gameObject.GetComponent(typeof(spawn1)))).listaPoziomow[0]));
         if (!aktualnyPoziom) {
             aktualnyPoziom = ((UnityEngine.GameObject) (((spawn1) (gameObject.GetComponent(typeof(spawn1)))).listaPoziomow[1]));
@@ -32,7 +32,7 @@ public class losujCosNaTerenie : UnityEngine.MonoBehaviour {
         UnityEngine.Transform wybranyHex = ((UnityEngine.Transform) (wynik));
         UnityEngine.Vector3 miejsce = wybranyHex.position;
         UnityEngine.Object.Instantiate(rodzenie, (miejsce + new UnityEngine.Vector3(0F, 1.3F, 0F)), UnityEngine.Quaternion.identity);
-        yield return new UnityEngine.WaitForSeconds(dodatkowyCzas);
+        yield return new UnityEngine.WaitForSeconds(dodatkowyCzas2);
         UnityEngine.GameObject przeciwnik = ((UnityEngine.GameObject) (UnityEngine.Object.Instantiate(co, (miejsce + new UnityEngine.Vector3(0F, 1F, 0F)), UnityEngine.Quaternion.identity)));
         ((healthBarMoba) (przeciwnik.GetComponent(typeof(healthBarMoba)))).UstawZycie(GraczStats.hexLayer);
         if (pierwsze && wybranyHex) {

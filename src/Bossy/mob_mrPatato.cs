@@ -129,7 +129,7 @@ public class mob_mrPatato : MonoBehaviour {
 			mob2.GetComponent<mob_podazanie_rakieta>().przestacZakrecacCzasPrzed=100;
 			mob2.GetComponent<zabijMobaPo>().zabijPo = 2.5f;
             // nadanie rotacji
-            mob2.transform.Rotate(0, dir.y-75+18.75f*i, 0) ;
+            mob2.transform.Rotate(0, Mathf.Atan2(dir.x, dir.z)*Mathf.Rad2Deg-transform.rotation.eulerAngles.y-75+18.75f*i, 0) ;
             // czekanie
             yield return new WaitForSeconds(0.25f);
         }
@@ -142,7 +142,7 @@ public class mob_mrPatato : MonoBehaviour {
             GameObject mob3 = (GameObject)Instantiate(mob_maggotZiemny, transform.position+new Vector3(0,0.2f,0), transform.rotation) ;
 			
             // nadanie rotacji
-            mob3.transform.Rotate(0, dir.y+ Random.Range(-12,12), 0) ;
+            mob3.transform.Rotate(0, Mathf.Atan2(dir.x, dir.z)*Mathf.Rad2Deg-transform.rotation.eulerAngles.y+ Random.Range(-12,12), 0) ;
             // czekanie
             yield return new WaitForSeconds(0.2f);
         }

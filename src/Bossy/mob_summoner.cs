@@ -35,7 +35,7 @@ public class mob_summoner : MonoBehaviour {
 	}
 	
 		public IEnumerator RodzMoba() {  
-		myPosition = transform.position+new Vector3(0,oIleWyzejRodzic,0);
+		myPosition = transform.position;
 			Instantiate(partikleNarodzin,  myPosition +new Vector3(0,oIleWyzejRodzic,0), Quaternion.identity);
 			yield return new WaitForSeconds(0.7f);
 			

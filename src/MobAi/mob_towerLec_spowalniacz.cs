@@ -36,7 +36,7 @@ public class mob_towerLec_spowalniacz : MonoBehaviour {
 		if(wZasiegu.Length == 0) GetComponent<LineRenderer>().enabled = false;
 		else {
 			GetComponent<LineRenderer>().enabled = true;
-			if(obrazenia > 0) skryptPijaki.odejmijZycie(obrazenia);
+			if(obrazenia > 0) skryptPijaki.odejmijZycie(obrazenia*Time.deltaTime/czestotliwosc);
 		}
 	}
 }

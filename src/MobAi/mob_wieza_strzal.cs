@@ -21,7 +21,7 @@ public class mob_wieza_strzal : MonoBehaviour {
 	public void Strzelaj() {
 	}
 	public void zmieniaj() {
-		if(!Gracz1Stat.zyje) CancelInvoke();
+		if(!Gracz1Stat.zyje) { CancelInvoke(); return; }
 		glow.active = true;
 		StartCoroutine(Strzel());
 	}

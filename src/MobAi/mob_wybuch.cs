@@ -55,7 +55,7 @@ public class mob_wybuch : MonoBehaviour {
 			
 			float dystans2 = 0.0f;
 			RaycastHit[] hits = Physics.RaycastAll(transf.position+new Vector3(0,0.5f,0),
-						hexyWZasiegu[i].transform.position-miejsce+new Vector3(0,0.5f,0),zasieg,maskHexyPlayer);
+						hexyWZasiegu[i].transform.position-miejsce-new Vector3(0,0.5f,0),zasieg,maskHexyPlayer);
 			
 			if(hits.Length > 0)
 			{

@@ -31,6 +31,15 @@ public class MobTests : GameTest
 	public void Mobs()
 	{
 		StartGame(50);
+		// a tick's blast (10) and 2 s of the slow tower's beam (0.02 a second); tiles at the blast's edge lose less than 10
+		GameObject kula = Spawn("spowalniacz1", 0, -1f, 0f, 0f), kleszcz = Spawn("Tick1", 0, 0.9f, 0f, 0f);
+		Vector3 wybuch = Vector3.zero;
+		Watch(2f, () => { if (kleszcz) wybuch = kleszcz.transform.position; });
+		Assert.Equal(289.96f, Gracz1Stat.zycie, 2);
+		Transform gora = ((teren2)UnityEngine.Object.FindObjectOfType(typeof(teren2))).listaPoziomow[0].transform;
+		Assert.Contains(Physics.OverlapSphere(wybuch, 1.5f, 2048), c => c.transform.parent == gora && c.GetComponent<zycieTilesa>().zycie > c.GetComponent<zycieTilesa>().zycie_max - 10f);
+		UnityEngine.Object.Destroy(kula);
+		Host.Frame();
 		float zycie = Gracz1Stat.zycie, szybkosc = Gracz1Stat.szybkosc;
 		GameObject melee = Spawn("melee1", 0, 2.5f, 0f, 0f), tick = Spawn("Tick1", 0, 2f, 0f, 2f);
 		GameObject suicider = Spawn("melee3", 1, 0f, 0.5f, -2.5f), ptak = Spawn("Steambird1", 0, -2f, 1f, 2f);
@@ -38,8 +47,10 @@ public class MobTests : GameTest
 		GameObject wieza = Spawn("ranged3", 0, -3.5f, 0f, -3.5f), spowalniacz = Spawn("spowalniacz1", 0, -1.7f, 0f, -1.7f);
 		GameObject odpychacz = Spawn("odpychacz1", 0, -2.5f, 0f, 0f), wiertlo = Spawn("wiertlo1", 0, 3.4f, 0f, 3.4f);
 		GameObject summoner = Spawn("Summoner1", 0, -3.4f, 0f, 3.4f);
+		summoner.GetComponent<mob_lookAt>().pion = true;
 		float ptakOd = Dist(ptak);
 		var seen = new HashSet<string>();
+		var wiercone = new HashSet<zycieTilesa>();
 		Watch(4.5f, () =>
 		{
 			if (GameObject.Find("bomba_steambird(Clone)")) seen.Add("bomb");
@@ -51,15 +62,18 @@ public class MobTests : GameTest
 			if (Player.GetComponent<ImpactReceiver>().impact.magnitude > 1f) seen.Add("push");
 			zycieTilesa hex = wiertlo.GetComponent<mob_wiertlo>().hex;
 			if (hex && hex.zycie < hex.zycie_max) seen.Add("drill");
+			if (hex) wiercone.Add(hex);
 			if (GameObject.FindGameObjectsWithTag("mob").Any(g => g.name == "mob_Tick(Clone)" && g != tick)) seen.Add("summon");
 		});
 		Assert.Equal("beam bomb drill push rocket shot slow summon", string.Join(" ", seen.OrderBy(s => s)));
 		Assert.Equal("hitMob", melee.audio.lastOneShot.name);
 		Assert.True(Dist(ptak) < ptakOd);
+		Assert.InRange(wiercone.Count, 1, 2);
+		Assert.InRange(Vector3.Angle(summoner.transform.forward, Player.transform.position - summoner.transform.position), 0f, 10f);
 		Assert.False(tick);
 		Assert.False(suicider);
 		Assert.True(Gracz1Stat.zycie < zycie - 50f);
-		Assert.Contains("\n174/300\n", Host.ScreenText());
+		Assert.Contains("\n150/300\n", Host.ScreenText());
 		Assert.Empty(Host.Errors);
 	}
 

@@ -114,6 +114,11 @@ public class WorldTests : GameTest
 		Assert.InRange(Flat(pod.position - p.position).magnitude, 0f, 1f);
 		Assert.Equal(Layers[0].transform.position.y, p.position.y, 1);
 		Assert.Contains("75/100", Host.ScreenText());
+
+		GameObject piaty = Layers[4];
+		One<teren2>().StartCoroutine(One<teren2>().ZniszczPoziomy(4));
+		Host.Wait(1.5f);
+		Assert.Same(piaty, Layers[0]);
 		Assert.Empty(Host.Errors);
 	}
 

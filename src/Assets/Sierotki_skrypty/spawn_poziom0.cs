@@ -166,8 +166,8 @@ public class spawn1 : MonoBehaviour
             yield return new WaitForSeconds(UnityEngine.Random.Range(przerwy * 0.2f, przerwy * 1.2f));
             GameObject mobek = grupa[UnityEngine.Random.Range(0, grupa.Length)];
             
-            while (!listaPoziomow[0]) listaPoziomow.RemoveAt(0);
-            while (listaPoziomow[0].transform.childCount < 1) listaPoziomow.RemoveAt(0);
+            while (listaPoziomow.Count > 0 && (!listaPoziomow[0] || listaPoziomow[0].transform.childCount < 1)) listaPoziomow.RemoveAt(0);
+            if (listaPoziomow.Count == 0) continue;
 
             listaPoziomow[0].GetComponent<spawnPoziomu>().Spawnuj(mobek, true);
         }

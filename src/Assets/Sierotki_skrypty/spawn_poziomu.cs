@@ -179,7 +179,7 @@ public class spawnPoziomu : MonoBehaviour
 		
 		losujCosNaterenieSCR.StartCoroutine(losujCosNaterenieSCR.RodzjMoba(obj, 
 				1, 
-				(int)czas,
+				czas,
                 pierwsze));
 		
 	}

@@ -229,7 +229,7 @@ public class healthBarMoba : MonoBehaviour
 
     public void UstawZycie(int ile)
     {
-        health_max = health_max * (1 + ((ile * ile / 200) * 0.2f));
+        health_max = health_max * (1 + ((ile * ile / 200f) * 0.2f));
         health = health_max;
     }
 }

@@ -18,7 +18,7 @@ public class mob_lookAt : MonoBehaviour
         {
             //obrot w pionie w strone gracza
             if(pion)
-            transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(new Vector3(transform.position.x, gracz.position.y, transform.position.z) - transform.position), rotationSpeed * Time.deltaTime);
+            transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(gracz.position - transform.position), rotationSpeed * Time.deltaTime);
 
             yield return null;
         }
