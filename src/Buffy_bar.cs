@@ -54,7 +54,7 @@ public class Buffy_bar : MonoBehaviour
 		yield return new WaitForEndOfFrame();
 		var pixelInset = guiTexture.pixelInset;
 		pixelInset.width = GraczRozwoj.buffy_pkt;
-		Rect rect = (guiTexture.pixelInset = pixelInset);
+		guiTexture.pixelInset = pixelInset;
 		info.guiText.text = RuntimeServices.op_Addition(string.Empty, GraczRozwoj.buffy_pkt);
 		StartCoroutine(Skacz());
 	}
@@ -66,7 +66,7 @@ public class Buffy_bar : MonoBehaviour
 		{
 			czas += 0.032f;
 			wielkosc = Bounce2(czas);
-			info.guiText.fontSize = (int)((float)24 - 10 * wielkosc);
+			info.guiText.fontSize = (int)(24 - 10 * wielkosc);
 			yield return null;
 		}
 		czas = 1;
@@ -74,7 +74,7 @@ public class Buffy_bar : MonoBehaviour
 
 	public virtual float Bounce2(float x)
 	{
-		return Mathf.Sin((float)4 * (x * x)) * (1 - x) + x;
+		return Mathf.Sin(4 * (x * x)) * (1 - x) + x;
 	}
 
 	public virtual void Main()
