@@ -62,11 +62,11 @@ public class _quest : UnityEngine.MonoBehaviour {
         if (Gracz1Stat.lvl == 50)
         {
             if (_questStat.q38 == 1)
-                q38_dodaj((float)_questStat.q38_liczba_max);
+                q38_dodaj(_questStat.q38_liczba_max);
             if (_questStat.q43 == 1)
                 q43_dodaj(50);
         }
-        InvokeRepeating("q_sprawdzCzas", (float)1, (float)1);
+        InvokeRepeating("q_sprawdzCzas", 1, 1);
     }
 
     public virtual void  q_sprawdzCzas ()
@@ -176,15 +176,15 @@ public class _quest : UnityEngine.MonoBehaviour {
     public virtual void  q_komboPodlicz (int punkty, int comboWartosc)
     {
         if (_questStat.q13 == 1)
-            q13_dodaj((int)comboWartosc);
+            q13_dodaj(comboWartosc);
         if (_questStat.q21 == 1)
-            q21_dodaj((int)comboWartosc);
+            q21_dodaj(comboWartosc);
         if (_questStat.q25 == 1)
             q25_dodaj(punkty);
         if (_questStat.q32 == 1)
             q32_dodaj(punkty);
         if (_questStat.q33 == 1)
-            q33_dodaj((int)comboWartosc);
+            q33_dodaj(comboWartosc);
         if (_questStat.q39 == 1)
             q39_dodaj(punkty);
     }
@@ -528,7 +528,7 @@ public class _quest : UnityEngine.MonoBehaviour {
             GraczRozwoj.pozostale_pkt += _questStat.q24_punkty;
             _zapis.ZapiszQuest(24, 2);
         }
-        UaktualnijQuesta((int)24, (int)_questStat.q24_liczba, _questStat.q24_liczba_max, _questStat.q24);
+        UaktualnijQuesta(24, (int)_questStat.q24_liczba, _questStat.q24_liczba_max, _questStat.q24);
     }
 
     public virtual void  q25_dodaj (int punkty)
@@ -662,7 +662,7 @@ public class _quest : UnityEngine.MonoBehaviour {
             GraczRozwoj.pozostale_pkt += _questStat.q34_punkty;
             _zapis.ZapiszQuest(34, 2);
         }
-        UaktualnijQuesta((int)34, (int)_questStat.q34_liczba, _questStat.q34_liczba_max, _questStat.q34);
+        UaktualnijQuesta(34, (int)_questStat.q34_liczba, _questStat.q34_liczba_max, _questStat.q34);
     }
 
     public virtual void  q35_dodaj (int numer)
@@ -715,7 +715,7 @@ public class _quest : UnityEngine.MonoBehaviour {
             GraczRozwoj.pozostale_pkt += _questStat.q38_punkty;
             _zapis.ZapiszQuest(38, 2);
         }
-        UaktualnijQuesta((int)38, (int)_questStat.q38_liczba, _questStat.q38_liczba_max, _questStat.q38);
+        UaktualnijQuesta(38, (int)_questStat.q38_liczba, _questStat.q38_liczba_max, _questStat.q38);
     }
 
     public virtual void  q39_dodaj (int punkty)
