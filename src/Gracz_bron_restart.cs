@@ -75,9 +75,8 @@ public class weaponChange : MonoBehaviour {
 			//Wyświetl celownik bomby
 			celBomb = (GameObject)Instantiate(celownikBomba, player.transform.position, Quaternion.identity);
 			
-			var x = 270;
 			var temp = celBomb.transform.localEulerAngles;
-			temp.x = x;
+			temp.x = 270;
 			celBomb.transform.localEulerAngles = temp;
 			//przypisz celownik Bomby
 			((rzut)player.GetComponent(typeof(rzut))).cel = celBomb;
@@ -85,9 +84,8 @@ public class weaponChange : MonoBehaviour {
 			//Wyświetl celownik Tesli
 			celTesla = (GameObject)Instantiate(celownikTesla, player.transform.position, Quaternion.identity);
 			
-			var y = 270;
 			var temp2 = celTesla.transform.localEulerAngles;
-			temp2.x = y;
+			temp2.x = 270;
 			celTesla.transform.localEulerAngles = temp2;
 			//przypisz celownik Tesli
 			((weapon_teslaInstant)Weapon_Tesla.GetComponent(typeof(weapon_teslaInstant))).cel = celTesla;
@@ -95,9 +93,8 @@ public class weaponChange : MonoBehaviour {
 			//Wyświetl celownik Dynamitu
 			celDynamit = (GameObject)Instantiate(celownikDynamit, player.transform.position, Quaternion.identity);
 			
-			var z = 270;
 			var temp3 = celDynamit.transform.localEulerAngles;
-			temp3.x = z;
+			temp3.x = 270;
 			celDynamit.transform.localEulerAngles = temp3;
 			//przypisz celownik Dynamitu
 			((weapon_dynamitInstant)Weapon_Dynamit.GetComponent(typeof(weapon_dynamitInstant))).cel = celDynamit;
@@ -182,8 +179,8 @@ public class weaponChange : MonoBehaviour {
 			
 			//Pokaż celownik Bomby
 			celBomb.active = true;
-			(celTesla).active = false;
-			(celDynamit).active = false;
+			celTesla.active = false;
+			celDynamit.active = false;
 			celownikShotGun.active = false;
 			
 			rekaBomba.SetActiveRecursively(true);
@@ -213,9 +210,9 @@ public class weaponChange : MonoBehaviour {
 			tekst4.material.color = Color.white;
 			
 			
-			(celBomb).active = false;
-			(celTesla).active = false;
-			(celDynamit).active = false;
+			celBomb.active = false;
+			celTesla.active = false;
+			celDynamit.active = false;
 			
 			celownikShotGun.active = true;
 			rekaBomba.SetActiveRecursively(false);
@@ -249,10 +246,10 @@ public class weaponChange : MonoBehaviour {
 			tekst3.material.color = kolorActive;
 			tekst4.material.color = Color.white;
 			
-			(celBomb).active = false;
+			celBomb.active = false;
 			celTesla.active = true;
-			(celDynamit).active = false;
-			(celownikShotGun).active = false;
+			celDynamit.active = false;
+			celownikShotGun.active = false;
 			
 			rekaBomba.SetActiveRecursively(false);
 			rekaTesla.SetActiveRecursively(true);
@@ -285,10 +282,10 @@ public class weaponChange : MonoBehaviour {
 			tekst3.material.color = Color.white;
 			tekst4.material.color = kolorActive;
 			
-			(celBomb).active = false;
-			(celTesla).active = false;
+			celBomb.active = false;
+			celTesla.active = false;
 			celDynamit.active = true;
-			(celownikShotGun).active = false;
+			celownikShotGun.active = false;
 			
 			rekaBomba.SetActiveRecursively(false);
 			rekaTesla.SetActiveRecursively(false);
