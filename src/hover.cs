@@ -31,9 +31,8 @@ public class hover : MonoBehaviour
 		else
 		{
 			guiTexture.color = colorStart;
-			float alfa = 0.1f;
 			Color b = guiTexture.color;
-			b.a = alfa;
+			b.a = 0.1f;
 			guiTexture.color = b;
 		}
 	}
@@ -43,7 +42,6 @@ public class hover : MonoBehaviour
 		if (!zablokowane)
 		{
 			guiTexture.color = colorStart;
-			float alfa = this.alfa;
 			Color b = guiTexture.color;
 			b.a = alfa;
 			guiTexture.color = b;
@@ -51,9 +49,8 @@ public class hover : MonoBehaviour
 		else
 		{
 			guiTexture.color = colorStart;
-			float alfa = 0.1f;
 			Color b = guiTexture.color;
-			b.a = alfa;
+			b.a = 0.1f;
 			guiTexture.color = b;
 		}
 	}
@@ -78,15 +75,13 @@ public class hover : MonoBehaviour
 
 	public virtual IEnumerator Zablokuj()
 	{
-		float lockedAlfa = 0.1f;
 		Color b = guiTexture.color;
-		b.a = lockedAlfa;
+		b.a = 0.1f;
 		guiTexture.color = b;
 		zablokowane = true;
 		yield return new WaitForSeconds(1.6f);
-		float restoredAlfa = this.alfa;
 		Color restored = guiTexture.color;
-		restored.a = restoredAlfa;
+		restored.a = alfa;
 		guiTexture.color = restored;
 		zablokowane = false;
 	}
