@@ -19,9 +19,8 @@ public class GUI_procentHexow : MonoBehaviour {
 	
 	public IEnumerator Start () {
 		aktualnyPoziom = "1";
-		float alpha = 0.7f;
 		Color kolor = listaMniejsze.material.color;
-		kolor.a = alpha;
+		kolor.a = 0.7f;
 		listaMniejsze.material.color = kolor;
 		
 		__quest = GameObject.FindGameObjectWithTag("_questy").GetComponent<_quest>();

@@ -113,17 +113,14 @@ public IEnumerator Start(){
 	
 	q_miejsce4.texture=null; q_miejsce5.texture=null; q_miejsce6.texture=null; 
 	q_miejsce4_nazwa.text=string.Empty; q_miejsce5_nazwa.text=string.Empty; q_miejsce6_nazwa.text=string.Empty; 
-	var alpha = 0.2f;
 	var color = q_miejsce4_nazwa.material.color;
-	color.a = alpha;
+	color.a = 0.2f;
 	q_miejsce4_nazwa.material.color = color;
-	var alpha2 = 0.2f;
 	var color2 = q_miejsce5_nazwa.material.color;
-	color2.a = alpha2;
+	color2.a = 0.2f;
 	q_miejsce5_nazwa.material.color = color2;
-	var alpha3 = 0.2f;
 	var color3 = q_miejsce6_nazwa.material.color;
-	color3.a = alpha3;
+	color3.a = 0.2f;
 	q_miejsce6_nazwa.material.color = color3;
 	q_miejsce4_bg.texture=null; q_miejsce5_bg.texture=null; q_miejsce6_bg.texture=null; 
 	yield return new WaitForSeconds(0.1f);
@@ -178,51 +175,45 @@ ktoreMiejsceWykonane++;
 		q_miejsce4.texture = _ico;
 		q_miejsce4_nazwa.text = nazwa;
 		q_miejsce4_bg.texture = miejsce_bg;
-		var alpha = 0.3f;
 		var color = q_miejsce4_bg.color;
-		color.a = alpha;
+		color.a = 0.3f;
 		q_miejsce4_bg.color = color;
 		(q_miejsce4.gameObject.GetComponent(typeof(opisPokaQuesty))as opisPokaQuesty).q_opis4 = opis;
 		(q_miejsce4_nazwa.gameObject.GetComponent(typeof(opisPokaQuesty))as opisPokaQuesty).q_opis4 = opis;
 		(q_miejsce4.gameObject.GetComponent(typeof(opisPokaQuesty))as opisPokaQuesty).q_punkty4 = punkty;
 		(q_miejsce4_nazwa.gameObject.GetComponent(typeof(opisPokaQuesty))as opisPokaQuesty).q_punkty4 = punkty;
-		var alpha2 = 0.3f;
 		var color2 = q_miejsce4.color;
-		color2.a = alpha2;
+		color2.a = 0.3f;
 		q_miejsce4.color = color2;
 	}
 	if(ktoreMiejsceWykonane==2){//5
 		q_miejsce5.texture = _ico;
 		q_miejsce5_nazwa.text = nazwa;
 		q_miejsce5_bg.texture = miejsce_bg;
-		var alpha = 0.3f;
 		var color = q_miejsce5_bg.color;
-		color.a = alpha;
+		color.a = 0.3f;
 		q_miejsce5_bg.color = color;
 		(q_miejsce5.gameObject.GetComponent(typeof(opisPokaQuesty))as opisPokaQuesty).q_opis5 = opis;
 		(q_miejsce5_nazwa.gameObject.GetComponent(typeof(opisPokaQuesty))as opisPokaQuesty).q_opis5 = opis;
 		(q_miejsce5.gameObject.GetComponent(typeof(opisPokaQuesty))as opisPokaQuesty).q_punkty5 = punkty;
 		(q_miejsce5_nazwa.gameObject.GetComponent(typeof(opisPokaQuesty))as opisPokaQuesty).q_punkty5 = punkty;
-		var alpha2 = 0.3f;
 		var color2 = q_miejsce5.color;
-		color2.a = alpha2;
+		color2.a = 0.3f;
 		q_miejsce5.color = color2;
 	}	
 	if(ktoreMiejsceWykonane==3){//6
 		q_miejsce6.texture = _ico;
 		q_miejsce6_nazwa.text = nazwa;
 		q_miejsce6_bg.texture = miejsce_bg;
-		var alpha = 0.3f;
 		var color = q_miejsce6_bg.color;
-		color.a = alpha;
+		color.a = 0.3f;
 		q_miejsce6_bg.color = color;
 		(q_miejsce6.gameObject.GetComponent(typeof(opisPokaQuesty))as opisPokaQuesty).q_opis6 = opis;
 		(q_miejsce6_nazwa.gameObject.GetComponent(typeof(opisPokaQuesty))as opisPokaQuesty).q_opis6 = opis;
 		(q_miejsce6.gameObject.GetComponent(typeof(opisPokaQuesty))as opisPokaQuesty).q_punkty6 = punkty;
 		(q_miejsce6_nazwa.gameObject.GetComponent(typeof(opisPokaQuesty))as opisPokaQuesty).q_punkty6 = punkty;
-		var alpha2 = 0.3f;
 		var color2 = q_miejsce6.color;
-		color2.a = alpha2;
+		color2.a = 0.3f;
 		q_miejsce6.color = color2;
 	
 	}

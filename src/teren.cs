@@ -129,9 +129,8 @@ public class teren2 : MonoBehaviour
 		listaPoziomow=((spawn1)GetComponent(typeof(spawn1))).listaPoziomow;
 		odciecie.color=MglaKolory[0];
 		kolorTla.color=MglaKolory[0];
-		float alfa=0.7f;
 		Color buff=kolorTla.color;
-		buff.a=alfa;
+		buff.a=0.7f;
 		kolorTla.color=buff;
 		 
 		kamera.backgroundColor=MglaKolory[0];
