@@ -6,10 +6,6 @@ public class next : MonoBehaviour
 {
 	
 	
-	public next ()
-	{
-	}
-	
 	public virtual void Main()
 	{
 	}
