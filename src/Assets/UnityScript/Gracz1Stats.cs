@@ -437,7 +437,6 @@ public class Gracz1Stat : MonoBehaviour
 
 	static Gracz1Stat()
 	{
-		float num = 10f;
 		zyje = true;
 		zycie = 100f;
 		zycie_max = 100f;
@@ -462,7 +461,7 @@ public class Gracz1Stat : MonoBehaviour
 		shotgun_cooldownDuzySkladowa = 4f;
 		shotgun_sila_obrazenia = 1f;
 		shotgun_sila_obrazeniaSkladowa = 5f;
-		shotgun_iloscPociskowSkladowa = (int)num;
+		shotgun_iloscPociskowSkladowa = 10;
 		shotgun_katRozproszeniaSkladowa = 30f;
 		shotgun_iloscStrzalowMaxSkladowa = 10;
 		shotgun_iloscAmmo = 5;
@@ -555,7 +554,7 @@ public class Gracz1Stat : MonoBehaviour
 		punkty = 0uL;
 		punktyAktualne = 0f;
 		shotgun_iloscPociskow = shotgun_iloscPociskowSkladowa + Mathf.FloorToInt((float)GraczRozwoj.shotgun_pkt * 0.05f);
-		shotgun_katRozproszenia = (float)shotgun_katRozproszeniaSkladowa + (float)GraczRozwoj.shotgun_pkt * 0.3f;
+		shotgun_katRozproszenia = shotgun_katRozproszeniaSkladowa + (float)GraczRozwoj.shotgun_pkt * 0.3f;
 		shotgun_iloscStrzalowMax = shotgun_iloscStrzalowMaxSkladowa;
 		shotgun_iloscStrzalowPozostalo = shotgun_iloscStrzalowMax;
 		tesla_iloscNaMapie = 0;
@@ -564,27 +563,27 @@ public class Gracz1Stat : MonoBehaviour
 		dynamit_iloscStrzalowMax = dynamit_iloscStrzalowMaxSkladowa;
 		szansaNaKrytyk = szansaNaKrytykSkladowa;
 		szansaNaKrytykWartosc = szansaNaKrytykWartoscSkladowa;
-		bomby_zasieg = (float)bomby_zasiegSkladowa + (float)GraczRozwoj.bomby_pkt * 0.015f;
-		bomby_sila_odrzutuZasieg = (float)bomby_sila_odrzutuZasiegSkladowa + (float)GraczRozwoj.bomby_pkt;
+		bomby_zasieg = bomby_zasiegSkladowa + (float)GraczRozwoj.bomby_pkt * 0.015f;
+		bomby_sila_odrzutuZasieg = bomby_sila_odrzutuZasiegSkladowa + (float)GraczRozwoj.bomby_pkt;
 		shotgun_kulaSpeed = shotgun_kulaSpeedSkladowa;
 		shotgun_kulaCzasNiszczenia = 0.5f + (float)GraczRozwoj.shotgun_pkt * 0.001f;
-		tesla_zasieg = (float)tesla_zasiegSkladowa + (float)GraczRozwoj.tesla_pkt * 0.02f;
-		dynamit_zasieg = (float)dynamit_zasiegSkladowa + (float)GraczRozwoj.dynamit_pkt * 0.05f;
-		bomby_sila_obrazenia = (float)bomby_sila_obrazeniaSkladowa + (float)GraczRozwoj.bomby_pkt * 0.5f;
-		shotgun_sila_obrazenia = (float)shotgun_sila_obrazeniaSkladowa + (float)GraczRozwoj.shotgun_pkt * 0.05f;
-		tesla_sila_obrazenia = (float)tesla_sila_obrazeniaSkladowa + (float)GraczRozwoj.tesla_pkt * 0.5f;
-		dynamit_sila_obrazenia = (float)dynamit_sila_obrazeniaSkladowa + (float)GraczRozwoj.dynamit_pkt;
-		bomby_cooldown = (float)bomby_cooldownSkladowa * zmniejszoneCooldowny - (float)GraczRozwoj.bomby_pkt * 0.015f;
-		shotgun_cooldown = (float)shotgun_cooldownSkladowa * zmniejszoneCooldowny - (float)GraczRozwoj.shotgun_pkt * 0.01f;
-		shotgun_cooldownDuzy = (float)shotgun_cooldownDuzySkladowa - (float)GraczRozwoj.shotgun_pkt * 0.02f;
+		tesla_zasieg = tesla_zasiegSkladowa + (float)GraczRozwoj.tesla_pkt * 0.02f;
+		dynamit_zasieg = dynamit_zasiegSkladowa + (float)GraczRozwoj.dynamit_pkt * 0.05f;
+		bomby_sila_obrazenia = bomby_sila_obrazeniaSkladowa + (float)GraczRozwoj.bomby_pkt * 0.5f;
+		shotgun_sila_obrazenia = shotgun_sila_obrazeniaSkladowa + (float)GraczRozwoj.shotgun_pkt * 0.05f;
+		tesla_sila_obrazenia = tesla_sila_obrazeniaSkladowa + (float)GraczRozwoj.tesla_pkt * 0.5f;
+		dynamit_sila_obrazenia = dynamit_sila_obrazeniaSkladowa + (float)GraczRozwoj.dynamit_pkt;
+		bomby_cooldown = bomby_cooldownSkladowa * zmniejszoneCooldowny - (float)GraczRozwoj.bomby_pkt * 0.015f;
+		shotgun_cooldown = shotgun_cooldownSkladowa * zmniejszoneCooldowny - (float)GraczRozwoj.shotgun_pkt * 0.01f;
+		shotgun_cooldownDuzy = shotgun_cooldownDuzySkladowa - (float)GraczRozwoj.shotgun_pkt * 0.02f;
 		shotgun_cooldown_timer = shotgun_cooldown;
-		tesla_cooldown = (float)tesla_cooldownSkladowa * zmniejszoneCooldowny;
-		tesla_cooldownDuzy = (float)tesla_cooldownDuzySkladowa * zmniejszoneCooldowny - (float)GraczRozwoj.tesla_pkt * 0.1f + tesla_czas_dzialania;
-		tesla_czestotliwosc_strzalu = (float)tesla_czestotliwosc_strzaluSkladowa * zmniejszoneCooldowny - (float)GraczRozwoj.tesla_pkt * 0.01f;
-		dynamit_cooldown = (float)dynamit_cooldownSkladowa * zmniejszoneCooldowny;
-		dynamit_cooldownDuzy = (float)dynamit_cooldownDuzySkladowa * zmniejszoneCooldowny - (float)GraczRozwoj.dynamit_pkt * 0.15f;
+		tesla_cooldown = tesla_cooldownSkladowa * zmniejszoneCooldowny;
+		tesla_cooldownDuzy = tesla_cooldownDuzySkladowa * zmniejszoneCooldowny - (float)GraczRozwoj.tesla_pkt * 0.1f + tesla_czas_dzialania;
+		tesla_czestotliwosc_strzalu = tesla_czestotliwosc_strzaluSkladowa * zmniejszoneCooldowny - (float)GraczRozwoj.tesla_pkt * 0.01f;
+		dynamit_cooldown = dynamit_cooldownSkladowa * zmniejszoneCooldowny;
+		dynamit_cooldownDuzy = dynamit_cooldownDuzySkladowa * zmniejszoneCooldowny - (float)GraczRozwoj.dynamit_pkt * 0.15f;
 		dynamit_cooldown_timer = dynamit_cooldown;
-		odlegloscDoswiadczenia = (float)odlegloscDoswiadczeniaSkladowa * (1f + (float)GraczRozwoj.magnet_pkt * 0.01f);
+		odlegloscDoswiadczenia = odlegloscDoswiadczeniaSkladowa * (1f + (float)GraczRozwoj.magnet_pkt * 0.01f);
 		szybkoscDoswiadczenia = szybkoscDoswiadczeniaSkladowa;
 		ileSekundCombo = ileSekundComboSkladowa;
 		Znajdzki_SzansaNaWypadniecie = (int)((float)Znajdzki_SzansaNaWypadniecieSkladowa + (float)GraczRozwoj.buffy_pkt * 0.04f);
