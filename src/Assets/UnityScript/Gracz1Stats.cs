@@ -593,7 +593,7 @@ public class Gracz1Stat : MonoBehaviour
 		odradzanieZyciaCoolDownIlosc = Mathf.Round(odradzanieZyciaCoolDown * 10f) / 10f;
 		zycie_max = 100f;
 		zycie_max += zycieCoLvl * (float)(lvl - 1);
-		if (lvl == 50)
+		if (lvl == lvl_max)
 		{
 			zycie_max = 300f;
 		}

@@ -29,7 +29,7 @@ public class gearDrop : MonoBehaviour {
 
     public virtual IEnumerator WypuscDoswiadczenie(Vector3 miejsce, int iloscDoswiadczeniaPozostalo) {
         yield return null;
-        if (Gracz1Stat.lvl >= 50) {
+        if (Gracz1Stat.lvl >= Gracz1Stat.lvl_max) {
             if (_questStat.q38 == 1) __quest.q38_dodaj(iloscDoswiadczeniaPozostalo);
         } else {
             if (magnet_bonus3) {
