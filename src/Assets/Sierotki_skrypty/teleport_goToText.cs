@@ -24,29 +24,24 @@ public class teleport_goToText : MonoBehaviour
 	// Use this for initialization
 	public virtual void Start ()
 	{
-		transf = ((UnityEngine.GameObject)gameObject).transform;
+		transf = gameObject.transform;
 	}
 	
 	// Update is called once per frame
 	public virtual void LateUpdate ()
 	{
-		Transform temptransf = ((UnityEngine.GameObject)gameObject).transform;
+		Transform temptransf = gameObject.transform;
 		float lerp = Mathf.PingPong (Time.time, duration) / duration;
-		if ((bool)zmieniacPolozenie){
-			float tempfloat;
-			float tempfloat2;
-			Vector3 tempvectr3;
-			Vector3 tempvectr4;
-			tempfloat = tempfloat2 = Mathf.Lerp (0.6f, 1.0f, lerp);
-			tempvectr3 = tempvectr4 = temptransf.localPosition;
-			tempvectr3.y = tempfloat;
-			temptransf.localPosition = tempvectr4 = tempvectr3;
+		if (zmieniacPolozenie){
+			Vector3 pozycja = temptransf.localPosition;
+			pozycja.y = Mathf.Lerp (0.6f, 1.0f, lerp);
+			temptransf.localPosition = pozycja;
 		}
-		if ((bool)guiTekst){
-		    ((UnityEngine.GameObject)gameObject).guiText.material.color = Color.Lerp (colorEnd, colorStart, lerp);
+		if (guiTekst){
+		    gameObject.guiText.material.color = Color.Lerp (colorEnd, colorStart, lerp);
 		}else{
 		    
-		    ((UnityEngine.GameObject)gameObject).renderer.material.color = Color.Lerp (colorEnd, colorStart, lerp);
+		    gameObject.renderer.material.color = Color.Lerp (colorEnd, colorStart, lerp);
 		}
 	}
 }
