@@ -42,7 +42,7 @@ public class spawnPoziomu : MonoBehaviour
 
         plajnTlo = GameObject.FindGameObjectWithTag("plane_fog").transform;
         Vector3 pozycjaTla = plajnTlo.position;
-        pozycjaTla.y = (float)(transform.position.y - 3);
+        pozycjaTla.y = transform.position.y - 3;
         plajnTlo.position = pozycjaTla;
 
 		if (przebiegow < 10 && teren.aktualneTlo < 1){
@@ -104,14 +104,14 @@ public class spawnPoziomu : MonoBehaviour
 	public virtual System.Collections.IEnumerator fadeTlo(GameObject tlo)
     {
 		float t = 0;
-        while (((ParticleSystem)tlo.GetComponent<ParticleSystem>()).renderer.material.color.a > 0)
+        while (tlo.GetComponent<ParticleSystem>().renderer.material.color.a > 0)
         {
 			
 			t += 0.001f;
 			float fade = Mathf.Lerp (0.7f, -0.1f, t);
-			Color color = ((ParticleSystem)tlo.GetComponent<ParticleSystem>()).renderer.material.color;
+			Color color = tlo.GetComponent<ParticleSystem>().renderer.material.color;
 			color.a = fade;
-			((ParticleSystem)tlo.GetComponent<ParticleSystem>()).renderer.material.color = color;
+			tlo.GetComponent<ParticleSystem>().renderer.material.color = color;
 			
             yield return null;
         }
@@ -123,14 +123,14 @@ public class spawnPoziomu : MonoBehaviour
 	public virtual System.Collections.IEnumerator fadeTloIn(GameObject tlo)
     {
 		float t = 0;
-        while (((ParticleSystem)tlo.GetComponent<ParticleSystem>()).renderer.material.color.a < 0.7f)
+        while (tlo.GetComponent<ParticleSystem>().renderer.material.color.a < 0.7f)
         {
 			
 			t += 0.002f;
 			float fade = Mathf.Lerp (0, 0.8f, t);
-			Color color = ((ParticleSystem)tlo.GetComponent<ParticleSystem>()).renderer.material.color;
+			Color color = tlo.GetComponent<ParticleSystem>().renderer.material.color;
 			color.a = fade;
-			((ParticleSystem)tlo.GetComponent<ParticleSystem>()).renderer.material.color = color;
+			tlo.GetComponent<ParticleSystem>().renderer.material.color = color;
 			
             yield return null;
         }
@@ -146,8 +146,8 @@ public class spawnPoziomu : MonoBehaviour
     {
         float ang = UnityEngine.Random.value * 360;
         Vector3 pos;
-        pos.x = center.x + radius * Mathf.Sin(ang * (float)(Mathf.PI / 180.0f));
-        pos.z = center.z + radius * Mathf.Cos(ang * (float)(Mathf.PI / 180.0f));
+        pos.x = center.x + radius * Mathf.Sin(ang * (Mathf.PI / 180.0f));
+        pos.z = center.z + radius * Mathf.Cos(ang * (Mathf.PI / 180.0f));
         pos.y = center.y;
         return pos;
     }
@@ -158,7 +158,7 @@ public class spawnPoziomu : MonoBehaviour
 		
 		float czas = 0.6f;
 		
-		if ((bool)!Gracz1Stat.zyje) return;
+		if (!Gracz1Stat.zyje) return;
         if (obj.name == "mob_Steambird")
         {
 			
@@ -190,11 +190,11 @@ public class spawnPoziomu : MonoBehaviour
 		listaHexow.Clear();
 		foreach (Transform hex in transform)
         {
-			if (((UnityEngine.GameObject)hex.gameObject).name != "odciecie"){
+			if (hex.gameObject.name != "odciecie"){
 			    listaHexow.Add(hex.gameObject);
 			}
 		}
-		GameObject wylosown = (GameObject)listaHexow[UnityEngine.Random.Range(0, listaHexow.Count)];
+		GameObject wylosown = listaHexow[UnityEngine.Random.Range(0, listaHexow.Count)];
 		return jak == "go" ? (object)wylosown.transform : wylosown.transform.position;
 	}
 
