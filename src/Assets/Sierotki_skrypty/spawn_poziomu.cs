@@ -162,9 +162,9 @@ public class spawnPoziomu : MonoBehaviour
         if (obj.name == "mob_Steambird")
         {
 			
-			Vector3 parent = new Vector3(-10.75f, 0, 0.2f);
+			Vector3 srodek = new Vector3(-10.75f, 0, 0.2f);
 			
-			Vector3 poz2 = RandomCircle(parent, 17);         
+			Vector3 poz2 = RandomCircle(srodek, 17);         
             poz2.y = transform.position.y + 5.2f;
             GameObject go = (GameObject)Instantiate(obj, poz2, Quaternion.identity);
             go.transform.rotation = Quaternion.LookRotation(gracz.position - go.transform.position);
