@@ -19,11 +19,9 @@ public class link_www : MonoBehaviour
     {
         if (guiTexture)
         {
-            float __size2;
-            Color __color;
             Color _color = guiTexture.color;
-            _color.a = __size2 = alfaPoczatkowa;
-            guiTexture.color = __color = _color;
+            _color.a = alfaPoczatkowa;
+            guiTexture.color = _color;
         }
     }
 
@@ -35,11 +33,9 @@ public class link_www : MonoBehaviour
     {
         if (guiTexture)
         {
-            float __size3;
-            Color __color2;
             Color _color2 = guiTexture.color;
-            _color2.a = __size3 = alfaHover;
-            guiTexture.color = __color2 = _color2;
+            _color2.a = alfaHover;
+            guiTexture.color = _color2;
         }
     }
 
@@ -47,11 +43,9 @@ public class link_www : MonoBehaviour
     {
         if (guiTexture)
         {
-            float __size4;
-            Color __color3;
             Color _color3 = guiTexture.color;
-            _color3.a = __size4 = alfaPoczatkowa;
-            guiTexture.color = __color3 = _color3;
+            _color3.a = alfaPoczatkowa;
+            guiTexture.color = _color3;
         }
     }
 
