@@ -19,9 +19,9 @@ public class link_www : MonoBehaviour
     {
         if (guiTexture)
         {
-            Color _color = guiTexture.color;
-            _color.a = alfaPoczatkowa;
-            guiTexture.color = _color;
+            Color kolor = guiTexture.color;
+            kolor.a = alfaPoczatkowa;
+            guiTexture.color = kolor;
         }
     }
 
@@ -33,9 +33,9 @@ public class link_www : MonoBehaviour
     {
         if (guiTexture)
         {
-            Color _color2 = guiTexture.color;
-            _color2.a = alfaHover;
-            guiTexture.color = _color2;
+            Color kolor = guiTexture.color;
+            kolor.a = alfaHover;
+            guiTexture.color = kolor;
         }
     }
 
@@ -43,9 +43,9 @@ public class link_www : MonoBehaviour
     {
         if (guiTexture)
         {
-            Color _color3 = guiTexture.color;
-            _color3.a = alfaPoczatkowa;
-            guiTexture.color = _color3;
+            Color kolor = guiTexture.color;
+            kolor.a = alfaPoczatkowa;
+            guiTexture.color = kolor;
         }
     }
 
