@@ -37,14 +37,13 @@ public class credits_btn : MonoBehaviour
     
     public void Dzialaj()
     {
-        Boolean jakojajkojest2 = true;
         //Jeżeli jest zablokowana to nic nie rób
         if (GetComponent<hover>().zablokowane)
         {
             return;
         }
         //Jeżeli kameraTło jest aktywny to
-        if (kameraTlo.GetComponent<pozycjaCredits>().enabled == jakojajkojest2)
+        if (kameraTlo.GetComponent<pozycjaCredits>().enabled)
         {
             //Wyłącz
             kameraTlo.GetComponent<pozycjaCredits>().enabled = false;

@@ -35,14 +35,13 @@ public class help_btn : MonoBehaviour
     
     public void Dzialaj()
     {
-        Boolean jakojajkojest2 = true;
         //Jeżeli jest zablokowana to nic nie rób
         if (GetComponent<hover>().zablokowane)
         {
             return;
         }
         //Jeżeli kameraTło jest aktywny to
-        if (kameraTlo.GetComponent<pozycjaHelp>().enabled == jakojajkojest2)
+        if (kameraTlo.GetComponent<pozycjaHelp>().enabled)
         {
             //Wyłącz
             kameraTlo.GetComponent<pozycjaHelp>().enabled = false;
