@@ -88,14 +88,12 @@ public class weapon_tesla1 : MonoBehaviour {
     }
     
     void Update(){
-    	bool a = true;
-    	
     	if(cooldown_timer < Gracz1Stat.tesla_czestotliwosc_strzalu) cooldown_timer+=Time.deltaTime;
 		if(cooldown_timer >= Gracz1Stat.tesla_czestotliwosc_strzalu) {
 			cooldown_timer = Gracz1Stat.tesla_czestotliwosc_strzalu;
 			czyGotowaDoStrzalu = true;
 		}
-		if(czyGotowaDoStrzalu && Gracz1Stat.tesla_czas_dzialania_timer > 0 && czyGotowa==a){
+		if(czyGotowaDoStrzalu && Gracz1Stat.tesla_czas_dzialania_timer > 0 && czyGotowa){
 			StartCoroutine(Strzelaj());
 			czyGotowaDoStrzalu = false;      
 		}
@@ -108,9 +106,8 @@ public class weapon_tesla1 : MonoBehaviour {
     }
     void OnDrawGizmos() {
         Gizmos.color = Color.yellow;
-        float pomoc = 0.2f;
         Color zmianaAlfa = Gizmos.color;
-        zmianaAlfa.a = pomoc;
+        zmianaAlfa.a = 0.2f;
         Gizmos.color = zmianaAlfa;
         Gizmos.DrawWireSphere(transform.position, Gracz1Stat.bomby_zasieg+powiekszanieWybuchu);
     }
