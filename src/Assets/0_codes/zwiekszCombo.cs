@@ -20,7 +20,7 @@ public class zwiekszCombo : MonoBehaviour {
 	}
 
 	public void ZwiekszPunkty(int ile){
-		Gui_Text_aktualnePunkty.DodajPunkty((int) (ile));
+		Gui_Text_aktualnePunkty.DodajPunkty(ile);
 	}
 
 	public void Main() {

@@ -20,7 +20,7 @@ public class ImpactReceiver : MonoBehaviour
 
 	public virtual void Start()
 	{
-		character = (CharacterController)((Component)this).GetComponent(typeof(CharacterController));
+		character = (CharacterController)GetComponent(typeof(CharacterController));
 	}
 
 	public virtual void AddImpact(Vector3 dir, float force)
@@ -37,7 +37,7 @@ public class ImpactReceiver : MonoBehaviour
 	{
 		if (!(impact.magnitude <= 0.2f))
 		{
-			((CharacterController)character).Move(impact * Time.deltaTime);
+			character.Move(impact * Time.deltaTime);
 		}
 		impact = Vector3.Lerp(impact, Vector3.zero, 5f * Time.deltaTime);
 	}
