@@ -419,8 +419,8 @@ public class Kolidery : MonoBehaviour {
 				float sila;
 				if (distance<(Gracz1Stat.bomby_zasieg*0.4f)) sila = 1; else sila = (1-((distance-Gracz1Stat.bomby_zasieg*0.4f)/(Gracz1Stat.bomby_zasieg -Gracz1Stat.bomby_zasieg*0.4f)));
 				if (sila>0) {
-					healthBarMoba bomba=hit.gameObject.GetComponent<healthBarMoba>();
-					bomba.StartCoroutine(bomba.odejmijZycie(Gracz1Stat.bomby_sila_obrazenia*sila, "bomba"));
+					healthBarMoba skryptMoba=hit.gameObject.GetComponent<healthBarMoba>();
+					skryptMoba.StartCoroutine(skryptMoba.odejmijZycie(Gracz1Stat.bomby_sila_obrazenia*sila, "bomba"));
 					if (hit) hit.gameObject.rigidbody.AddExplosionForce(Gracz1Stat.bomby_sila_odrzutu,pos,Gracz1Stat.bomby_sila_odrzutuZasieg,0.0f);
 				}
 			}	
