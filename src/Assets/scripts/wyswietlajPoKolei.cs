@@ -44,9 +44,9 @@ public class wyswietlajPoKolei : MonoBehaviour
 		while (i < 1)
 		{
 			var a = Mathf.Lerp(start, end, i);
-			var b = co.color;
-			b.a = a;
-			co.color = b;
+			var kolor = co.color;
+			kolor.a = a;
+			co.color = kolor;
 			
 			yield return null;
 			i += Time.deltaTime * (1/length);
