@@ -21,14 +21,14 @@ public class kam_info : MonoBehaviour {
     }
 
     public virtual void NextWave() {
-        Transform lvl = (Transform)Instantiate(wavePrefab, transform.position, transform.rotation);
-        lvl.transform.parent = gameObject.transform;
-        lvl.transform.localPosition = new Vector3(0, 1, 4);
+        Transform fala = (Transform)Instantiate(wavePrefab, transform.position, transform.rotation);
+        fala.transform.parent = gameObject.transform;
+        fala.transform.localPosition = new Vector3(0, 1, 4);
     }
     public virtual void Boss() {
-        Transform lvl = (Transform)Instantiate(bossPrefab, transform.position, transform.rotation);
-        lvl.transform.parent = gameObject.transform;
-        lvl.transform.localPosition = new Vector3(0, 0, 6f);
+        Transform boss = (Transform)Instantiate(bossPrefab, transform.position, transform.rotation);
+        boss.transform.parent = gameObject.transform;
+        boss.transform.localPosition = new Vector3(0, 0, 6f);
     }
 
 	public virtual void Main () {
