@@ -12,9 +12,8 @@ public class GUI_PointsLeftGame : MonoBehaviour
 	
 	public void Start ()
 	{
-		float alpha = 0.5f;
 		Color c = this.guiText.material.color;
-		c.a = alpha;
+		c.a = 0.5f;
 		this.guiText.material.color = c;
 
 		// podskakujacy tekst

@@ -41,9 +41,8 @@ public class GUI_combo : MonoBehaviour
 		
 		_Quest = (_quest) GameObject.FindGameObjectWithTag("_questy").GetComponent(typeof(_quest));
 		
-		float width = 0;
 		Rect inset = comboBG.pixelInset;
-		inset.width = width;
+		inset.width = 0;
 		comboBG.pixelInset = inset;
 	}
 	

@@ -11,18 +11,16 @@ public class GUI_fontAlpha : MonoBehaviour
 	{
 		for (int i = 0; i < lista.Count; i++) {
 			if (lista[i]) {
-				float alpha = 0.4f;
 				Color c = lista[i].guiText.material.color;
-				c.a = alpha;
+				c.a = 0.4f;
 				lista[i].guiText.material.color = c;
 			}
 		}
 		
 		for (int j = 0; j < listaMesh.Count; j++) {
 			if (listaMesh[j]) {
-				float alpha = 0.5f;
 				Color c = listaMesh[j].renderer.material.color;
-				c.a = alpha;
+				c.a = 0.5f;
 				listaMesh[j].renderer.material.color = c;
 			}
 		}

@@ -40,9 +40,8 @@ public class GUI_nextWaveBtn : MonoBehaviour
 			klikalny = false;
 			aktywny = false;
 			yield return StartCoroutine(Blyskaj());
-			float alpha = 0.05f;
 			Color c = this.guiTexture.color;
-			c.a = alpha;
+			c.a = 0.05f;
 			this.guiTexture.color = c;
 		}
 	}
@@ -60,9 +59,8 @@ public class GUI_nextWaveBtn : MonoBehaviour
 		
 		while(aktywny == true){
 			fade = 0.3f + Mathf.PingPong(Time.time * 0.7f, 0.2f);
-			float alpha = fade;
 			Color c = this.guiTexture.color;
-			c.a = alpha;
+			c.a = fade;
 			this.guiTexture.color = c;
 			
 			yield return new WaitForEndOfFrame();

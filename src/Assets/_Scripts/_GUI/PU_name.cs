@@ -12,9 +12,8 @@ public class PU_name : MonoBehaviour
 		// Find and store a reference to the GUIText component attached to this GameObject.
 		tekst = GameObject.Find("PU_name").GetComponent(typeof(GUIText)) as GUIText;
 
-		float alpha = 0.9f;
 		Color c = tekst.material.color;
-		c.a = alpha;
+		c.a = 0.9f;
 		tekst.material.color = c;
 
 		kamera = GameObject.FindWithTag("MainCamera").camera;
