@@ -46,7 +46,7 @@ public class opisPoka : MonoBehaviour {
         opis.text = "Every point gives 2 Health Points";
       if ((GraczRozwoj.zycie_pkt == GraczRozwoj.dostepne_pkt_max) && (nazwa == "plus"))
         opis.text = opisBlakady;
-      if ((nazwa == "plus") && (GraczRozwoj.zycie_pkt == 100))
+      if ((nazwa == "plus") && (GraczRozwoj.zycie_pkt == GraczRozwoj.zycie_pktMax))
       {
         UstawPrzesuniecie(0);
         opis.text = "You cannot give more points!";
@@ -67,7 +67,7 @@ public class opisPoka : MonoBehaviour {
         opis.text = "Every point increases base damage by 1%";
       if ((GraczRozwoj.obrazenia_pkt == GraczRozwoj.dostepne_pkt_max) && (nazwa == "plus"))
         opis.text = opisBlakady;
-      if ((nazwa == "plus") && (GraczRozwoj.obrazenia_pkt == 100))
+      if ((nazwa == "plus") && (GraczRozwoj.obrazenia_pkt == GraczRozwoj.obrazenia_pktMax))
       {
         UstawPrzesuniecie(0);
         opis.text = "You cannot give more points!";
@@ -85,7 +85,7 @@ public class opisPoka : MonoBehaviour {
         opis.text = "Every point speeds up Pijaka by 1%";
       if ((GraczRozwoj.zrecznosc_pkt == GraczRozwoj.dostepne_pkt_max) && (nazwa == "plus"))
         opis.text = opisBlakady;
-      if ((nazwa == "plus") && (GraczRozwoj.zrecznosc_pkt == 100))
+      if ((nazwa == "plus") && (GraczRozwoj.zrecznosc_pkt == GraczRozwoj.zrecznosc_pktMax))
       {
         UstawPrzesuniecie(0);
         opis.text = "You cannot give more points!";
@@ -109,7 +109,7 @@ public class opisPoka : MonoBehaviour {
       }
       if ((GraczRozwoj.magnet_pkt == GraczRozwoj.dostepne_pkt_max) && (nazwa == "plus"))
         opis.text = opisBlakady;
-      if ((nazwa == "plus") && (GraczRozwoj.magnet_pkt == 100))
+      if ((nazwa == "plus") && (GraczRozwoj.magnet_pkt == GraczRozwoj.magnet_pktMax))
       {
         UstawPrzesuniecie(0);
         opis.text = "You cannot give more points!";
@@ -130,7 +130,7 @@ public class opisPoka : MonoBehaviour {
       }
       if ((GraczRozwoj.buffy_pkt == GraczRozwoj.dostepne_pkt_max) && (nazwa == "plus"))
         opis.text = opisBlakady;
-      if ((nazwa == "plus") && (GraczRozwoj.buffy_pkt == 100))
+      if ((nazwa == "plus") && (GraczRozwoj.buffy_pkt == GraczRozwoj.buffy_pktMax))
       {
         UstawPrzesuniecie(0);
         opis.text = "You cannot give more points!";
@@ -151,7 +151,7 @@ public class opisPoka : MonoBehaviour {
       }
       if ((GraczRozwoj.bomby_pkt == GraczRozwoj.dostepne_pkt_max) && (nazwa == "plus"))
         opis.text = opisBlakady;
-      if ((nazwa == "plus") && (GraczRozwoj.bomby_pkt == 100))
+      if ((nazwa == "plus") && (GraczRozwoj.bomby_pkt == GraczRozwoj.bomby_pktMax))
       {
         UstawPrzesuniecie(0);
         opis.text = "You cannot give more points!";
@@ -172,7 +172,7 @@ public class opisPoka : MonoBehaviour {
       }
       if ((GraczRozwoj.shotgun_pkt == GraczRozwoj.dostepne_pkt_max) && (nazwa == "plus"))
         opis.text = opisBlakady;
-      if ((nazwa == "plus") && (GraczRozwoj.shotgun_pkt == 100))
+      if ((nazwa == "plus") && (GraczRozwoj.shotgun_pkt == GraczRozwoj.shotgun_pktMax))
       {
         UstawPrzesuniecie(0);
         opis.text = "You cannot give more points!";
@@ -193,7 +193,7 @@ public class opisPoka : MonoBehaviour {
       }
       if ((GraczRozwoj.tesla_pkt == GraczRozwoj.dostepne_pkt_max) && (nazwa == "plus"))
         opis.text = opisBlakady;
-      if ((nazwa == "plus") && (GraczRozwoj.tesla_pkt == 100))
+      if ((nazwa == "plus") && (GraczRozwoj.tesla_pkt == GraczRozwoj.tesla_pktMax))
       {
         UstawPrzesuniecie(0);
         opis.text = "You cannot give more points!";
@@ -214,7 +214,7 @@ public class opisPoka : MonoBehaviour {
       }
       if ((GraczRozwoj.dynamit_pkt == GraczRozwoj.dostepne_pkt_max) && (nazwa == "plus"))
         opis.text = opisBlakady;
-      if ((nazwa == "plus") && (GraczRozwoj.dynamit_pkt == 100))
+      if ((nazwa == "plus") && (GraczRozwoj.dynamit_pkt == GraczRozwoj.dynamit_pktMax))
       {
         UstawPrzesuniecie(0);
         opis.text = "You cannot give more points!";
