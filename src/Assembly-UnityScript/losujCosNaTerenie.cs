@@ -8,9 +8,9 @@ public class losujCosNaTerenie : UnityEngine.MonoBehaviour {
     private UnityEngine.GameObject aktualnyPoziom;
     
     public virtual void Losuj(UnityEngine.GameObject co, int dodatkowaWysokosc) {
-        aktualnyPoziom = ((UnityEngine.GameObject) (((spawn1) (gameObject.GetComponent(typeof(spawn1)))).listaPoziomow[0]));
+        aktualnyPoziom = ((spawn1) (gameObject.GetComponent(typeof(spawn1)))).listaPoziomow[0];
         if (!aktualnyPoziom) {
-            aktualnyPoziom = ((UnityEngine.GameObject) (((spawn1) (gameObject.GetComponent(typeof(spawn1)))).listaPoziomow[1]));
+            aktualnyPoziom = ((spawn1) (gameObject.GetComponent(typeof(spawn1)))).listaPoziomow[1];
         }
         object wynik = ((spawnPoziomu) (aktualnyPoziom.GetComponent(typeof(spawnPoziomu)))).WylosujHexa("go");
         if (!(wynik is UnityEngine.Transform)) {
@@ -21,9 +21,9 @@ public class losujCosNaTerenie : UnityEngine.MonoBehaviour {
     }
     
     public virtual System.Collections.IEnumerator RodzjMoba(UnityEngine.GameObject co, int dodatkowaWysokosc, float dodatkowyCzas2, bool pierwsze) {
-        aktualnyPoziom = ((UnityEngine.GameObject) (((spawn1) (gameObject.GetComponent(typeof(spawn1)))).listaPoziomow[0]));
+        aktualnyPoziom = ((spawn1) (gameObject.GetComponent(typeof(spawn1)))).listaPoziomow[0];
         if (!aktualnyPoziom) {
-            aktualnyPoziom = ((UnityEngine.GameObject) (((spawn1) (gameObject.GetComponent(typeof(spawn1)))).listaPoziomow[1]));
+            aktualnyPoziom = ((spawn1) (gameObject.GetComponent(typeof(spawn1)))).listaPoziomow[1];
         }
         object wynik = ((spawnPoziomu) (aktualnyPoziom.GetComponent(typeof(spawnPoziomu)))).WylosujHexa("go");
         if (!(wynik is UnityEngine.Transform)) {

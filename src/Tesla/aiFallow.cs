@@ -24,8 +24,8 @@ public class aiFallow : MonoBehaviour{
 	
 	public virtual void Start () {
 		myMask = 2048;
-		target = (GameObject.FindWithTag("Player") as GameObject).transform;
-		InvokeRepeating("PatrzNaPrzod", ((float) 0), 0.4f);
+		target = GameObject.FindWithTag("Player").transform;
+		InvokeRepeating("PatrzNaPrzod", 0, 0.4f);
 	}
 	
 	public virtual void Update () {
@@ -36,7 +36,7 @@ public class aiFallow : MonoBehaviour{
 	}
 	
 	public virtual void PatrzNaPrzod () {
-		if((Physics.Raycast(((Vector3)((transform.position + new Vector3((float) 0, wysokoscPatrzenia, (float) 0)))), (transform.forward), dlugoscPatrzenia, myMask))){
+		if((Physics.Raycast(transform.position + new Vector3(0, wysokoscPatrzenia, 0), (transform.forward), dlugoscPatrzenia, myMask))){
 			skacze = true;
 			(transform.rigidbody).AddForce(Vector3.up * mocSkoku, ForceMode.Impulse);
 		}

@@ -4,7 +4,7 @@ using UnityEngine;
 public class animation_speed : MonoBehaviour{
 #pragma warning disable 0108
 	Animation _animation;
-	public float animationSpeed = ((float) 1);
+	public float animationSpeed = 1;
 	
 	public virtual void Start () {
 		_animation = (GetComponent(typeof(Animation)) as Animation);

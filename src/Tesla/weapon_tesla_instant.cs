@@ -19,7 +19,7 @@ public class weapon_teslaInstant : MonoBehaviour{
 	public LayerMask maska = 26880; 
 	
 	public virtual void Start () {
-		kamera = (GameObject.FindWithTag("MainCamera") as GameObject).camera;
+		kamera = GameObject.FindWithTag("MainCamera").camera;
 		Gracz1Stat.tesla_laduje = false;
 	}
 	
@@ -29,7 +29,7 @@ public class weapon_teslaInstant : MonoBehaviour{
 			return;
 		}
 		p = GetPlacementPoint(Input.mousePosition.x,Input.mousePosition.y);
-		if((p) == (new Vector3(((float) 666), ((float) 666), ((float) 666)))){
+		if((p) == (new Vector3(666, 666, 666))){
 			return;
 		}
 		cel.transform.position = p;
@@ -57,39 +57,39 @@ public class weapon_teslaInstant : MonoBehaviour{
 	}
 	
 	public virtual void Strzelaj () {
-		if((p) == (new Vector3(((float) 666), ((float) 666), ((float) 666)))){
+		if((p) == (new Vector3(666, 666, 666))){
 			return;
 		}
 		GameObject go;
 		{
 			Color kolorIkony = ikonaTesla.guiTexture.color;
-	kolorIkony.a = (float) 0.1f;
+	kolorIkony.a = 0.1f;
 			ikonaTesla.guiTexture.color = kolorIkony;
 		}
 		audio_rzutTesliAS.PlayOneShot(audio_rzut);
 		Gracz1Stat.tesla_iloscNaMapie++;
-		if((p) == (new Vector3(((float) 666), ((float) 666), ((float) 666)))){
+		if((p) == (new Vector3(666, 666, 666))){
 			return;
 		}
 		(GUI_teslaAmmo.GetComponent(typeof(weapon_TeslaCzas)) as weapon_TeslaCzas).StartCoroutine((GUI_teslaAmmo.GetComponent(typeof(weapon_TeslaCzas)) as weapon_TeslaCzas).Laduj());
 		Gracz1Stat.tesla_laduje = true;
-		go = (GameObject)(UnityEngine.Object.Instantiate(wiezaCelPrefab, ((Vector3)((p + new Vector3((float) 0, (float) 0.1f, (float) 0)))), Quaternion.identity));
+		go = (GameObject)UnityEngine.Object.Instantiate(wiezaCelPrefab, p + new Vector3(0, 0.1f, 0), Quaternion.identity);
 		{
 			Vector3 katy = go.transform.localEulerAngles;
-			katy.x = (float) 270;
+			katy.x = 270;
 			go.transform.localEulerAngles = katy;
 		}
-		UnityEngine.Object.Instantiate(wieza, ((Vector3)((p + new Vector3((float) 0, (float) 8, (float) 0)))), Quaternion.Euler(((float)(0.0f + (float) 0)), ((float)(0.0f + (float) 270)), ((float)(0.0f + (float) 180))));
+		UnityEngine.Object.Instantiate(wieza, p + new Vector3(0, 8, 0), Quaternion.Euler(0, 270, 180));
 		Gracz1Stat.tesla_cooldown_timer = 0;
 		Gracz1Stat.tesla_cooldown_ready = false;
-		UnityEngine.Object.DestroyObject((go as Object), ((float) 2));
+		UnityEngine.Object.DestroyObject(go, 2);
 	}
 	
 	public virtual Vector3 GetPlacementPoint (float x,float y) {
 		var hit = default(RaycastHit);
-		var ray = Camera.main.ScreenPointToRay(new Vector3(x,y,((float) 0)));
+		var ray = Camera.main.ScreenPointToRay(new Vector3(x,y,0));
 		if(!(Physics.Raycast(kamera.transform.position, ray.direction, out hit, float.PositiveInfinity, maska.value))){
-			return new Vector3(((float) 666), ((float) 666), ((float) 666));
+			return new Vector3(666, 666, 666);
 		}
 		return hit.point;
 	}

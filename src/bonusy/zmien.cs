@@ -17,30 +17,30 @@ public class zmien : UnityEngine.MonoBehaviour
 
             if (GraczRozwoj.zycie_pkt >= GraczRozwoj.zycie_bonus1)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 100, 100, 128);
             }
             else
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusPytanie;
                 this.guiTexture.color = new UnityEngine.Color32(128, 128, 128, 128);
             }
 
             if (GraczRozwoj.zycie_pkt >= GraczRozwoj.zycie_bonus2)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 70, 70, 128);
             }
             else
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie;
 
             if (GraczRozwoj.zycie_pkt >= GraczRozwoj.zycie_bonus3)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 30, 30, 128);
             }
             else
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusPytanie;
         }
         else if (this.gameObject.name == "bar_ps_accuracy")
         {
@@ -48,30 +48,30 @@ public class zmien : UnityEngine.MonoBehaviour
 
             if (GraczRozwoj.obrazenia_pkt >= GraczRozwoj.zycie_bonus1)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 100, 100, 128);
             }
             else
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusPytanie;
                 this.guiTexture.color = new UnityEngine.Color32(128, 128, 128, 128);
             }
 
             if (GraczRozwoj.obrazenia_pkt >= GraczRozwoj.zycie_bonus2)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 70, 70, 128);
             }
             else
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie;
 
             if (GraczRozwoj.obrazenia_pkt >= GraczRozwoj.zycie_bonus3)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 30, 30, 128);
             }
             else
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusPytanie;
         }
         else if (this.gameObject.name == "bar_ps_agility")
         {
@@ -79,30 +79,30 @@ public class zmien : UnityEngine.MonoBehaviour
 
             if (GraczRozwoj.zrecznosc_pkt >= GraczRozwoj.zycie_bonus1)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 100, 100, 128);
             }
             else
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusPytanie;
                 this.guiTexture.color = new UnityEngine.Color32(128, 128, 128, 128);
             }
 
             if (GraczRozwoj.zrecznosc_pkt >= GraczRozwoj.zycie_bonus2)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 70, 70, 128);
             }
             else
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie;
 
             if (GraczRozwoj.zrecznosc_pkt >= GraczRozwoj.zycie_bonus3)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 30, 30, 128);
             }
             else
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusPytanie;
         }
         else if (this.gameObject.name == "bar_ps_magnet")
         {
@@ -110,30 +110,30 @@ public class zmien : UnityEngine.MonoBehaviour
 
             if (GraczRozwoj.magnet_pkt >= GraczRozwoj.zycie_bonus1)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 100, 100, 128);
             }
             else
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusPytanie;
                 this.guiTexture.color = new UnityEngine.Color32(128, 128, 128, 128);
             }
 
             if (GraczRozwoj.magnet_pkt >= GraczRozwoj.zycie_bonus2)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 70, 70, 128);
             }
             else
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie;
 
             if (GraczRozwoj.magnet_pkt >= GraczRozwoj.zycie_bonus3)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 30, 30, 128);
             }
             else
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusPytanie;
         }
         else if (this.gameObject.name == "bar_ps_luck")
         {
@@ -141,30 +141,30 @@ public class zmien : UnityEngine.MonoBehaviour
 
             if (GraczRozwoj.buffy_pkt >= GraczRozwoj.zycie_bonus1)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 100, 100, 128);
             }
             else
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusPytanie;
                 this.guiTexture.color = new UnityEngine.Color32(128, 128, 128, 128);
             }
 
             if (GraczRozwoj.buffy_pkt >= GraczRozwoj.zycie_bonus2)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 70, 70, 128);
             }
             else
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie;
 
             if (GraczRozwoj.buffy_pkt >= GraczRozwoj.zycie_bonus3)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 30, 30, 128);
             }
             else
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusPytanie;
         }
         else if (this.gameObject.name == "bar_ps_bomb")
         {
@@ -172,30 +172,30 @@ public class zmien : UnityEngine.MonoBehaviour
 
             if (GraczRozwoj.bomby_pkt >= GraczRozwoj.zycie_bonus1)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 100, 100, 128);
             }
             else
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusPytanie;
                 this.guiTexture.color = new UnityEngine.Color32(128, 128, 128, 128);
             }
 
             if (GraczRozwoj.bomby_pkt >= GraczRozwoj.zycie_bonus2)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 70, 70, 128);
             }
             else
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie;
 
             if (GraczRozwoj.bomby_pkt >= GraczRozwoj.zycie_bonus3)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 30, 30, 128);
             }
             else
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusPytanie;
         }
         else if (this.gameObject.name == "bar_ps_shotgun")
         {
@@ -203,30 +203,30 @@ public class zmien : UnityEngine.MonoBehaviour
 
             if (GraczRozwoj.shotgun_pkt >= GraczRozwoj.zycie_bonus1)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 100, 100, 128);
             }
             else
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusPytanie;
                 this.guiTexture.color = new UnityEngine.Color32(128, 128, 128, 128);
             }
 
             if (GraczRozwoj.shotgun_pkt >= GraczRozwoj.zycie_bonus2)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 70, 70, 128);
             }
             else
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie;
 
             if (GraczRozwoj.shotgun_pkt >= GraczRozwoj.zycie_bonus3)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 30, 30, 128);
             }
             else
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusPytanie;
         }
         else if (this.gameObject.name == "bar_ps_tesla")
         {
@@ -234,30 +234,30 @@ public class zmien : UnityEngine.MonoBehaviour
 
             if (GraczRozwoj.tesla_pkt >= GraczRozwoj.zycie_bonus1)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 100, 100, 128);
             }
             else
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusPytanie;
                 this.guiTexture.color = new UnityEngine.Color32(128, 128, 128, 128);
             }
 
             if (GraczRozwoj.tesla_pkt >= GraczRozwoj.zycie_bonus2)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 70, 70, 128);
             }
             else
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie;
 
             if (GraczRozwoj.tesla_pkt >= GraczRozwoj.zycie_bonus3)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 30, 30, 128);
             }
             else
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusPytanie;
         }
         else if (this.gameObject.name == "bar_ps_dynamite")
         {
@@ -265,30 +265,30 @@ public class zmien : UnityEngine.MonoBehaviour
 
             if (GraczRozwoj.dynamit_pkt >= GraczRozwoj.zycie_bonus1)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 100, 100, 128);
             }
             else
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusPytanie;
                 this.guiTexture.color = new UnityEngine.Color32(128, 128, 128, 128);
             }
 
             if (GraczRozwoj.dynamit_pkt >= GraczRozwoj.zycie_bonus2)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 70, 70, 128);
             }
             else
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie;
 
             if (GraczRozwoj.dynamit_pkt >= GraczRozwoj.zycie_bonus3)
             {
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 30, 30, 128);
             }
             else
-                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusPytanie as UnityEngine.Texture;
+                ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusPytanie;
         }
 
         return 0;

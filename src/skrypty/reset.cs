@@ -27,7 +27,7 @@ using UnityEngine;
 	
     public virtual  void Sprawdz ()
 	{
-		if(((Component)kamera).transform.position.y > transform.position.y + 28)
+		if(kamera.transform.position.y > transform.position.y + 28)
 		{
 			if(fragment_hex)
 				Destroy(gameObject);
@@ -39,7 +39,7 @@ using UnityEngine;
 		var a = (Transform)(((spawnPoziomu)aktualnyPoziom.GetComponent(typeof(spawnPoziomu))).WylosujHexa("go"));
 		transform.position = a.position + new Vector3(0, 3, 0);
 		
-		if(((Object)gameObject).name == "tesla tower(Clone)")
+		if(gameObject.name == "tesla tower(Clone)")
 			return;
 			// rezygnuje z radzenia sobie z nieistniejacymi obiektami
 			// doprowadzilo to do drobnego bledu przy zburzeniu wiezy tesli.
@@ -51,7 +51,7 @@ using UnityEngine;
 		else
 		{
 			((healthBarMoba)gameObject.GetComponent(typeof(healthBarMoba))).StartCoroutine_Auto(((healthBarMoba)gameObject.GetComponent(typeof(healthBarMoba))).odejmijZycie(((healthBarMoba)GetComponent(typeof(healthBarMoba))).health_max * 0.1f,"blad"));
-			((zycieTilesa)(((Component)a).GetComponent(typeof(zycieTilesa)))).StartCoroutine_Auto(((zycieTilesa)(((Component)a).GetComponent(typeof(zycieTilesa)))).odejmijZycie(((healthBarMoba)GetComponent(typeof(healthBarMoba))).health,"narodziny"));
+			((zycieTilesa)a.GetComponent(typeof(zycieTilesa))).StartCoroutine_Auto(((zycieTilesa)a.GetComponent(typeof(zycieTilesa))).odejmijZycie(((healthBarMoba)GetComponent(typeof(healthBarMoba))).health,"narodziny"));
 		}
 		
 			}

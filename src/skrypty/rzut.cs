@@ -73,7 +73,7 @@ using UnityEngine;
 		
 		Object.Instantiate(prefabRzut,pozycja + new Vector3(0, 0.55f, 0), transform.rotation);
 		var grenade = (Transform)(Object.Instantiate(grenadePrefab,pozycja + new Vector3(0, 0.55f, 0), transform.rotation));
-		((Component)grenade).rigidbody.velocity = BallisticVel(p, 45);
+		grenade.rigidbody.velocity = BallisticVel(p, 45);
 		
 		Gracz1Stat.bomby_cooldown_timer = 0;
 		Gracz1Stat.bomby_cooldown_ready = false;
@@ -112,7 +112,7 @@ using UnityEngine;
 		var ray = Camera.main.ScreenPointToRay(screenPoint);
 		
 		var hit = new RaycastHit();
-		if (!Physics.Raycast(((Component)kamera).transform.position, ray.direction, out hit, Mathf.Infinity,maska))
+		if (!Physics.Raycast(kamera.transform.position, ray.direction, out hit, Mathf.Infinity,maska))
 			return new Vector3(666, 666, 666);
 		
 		return hit.point;

@@ -64,7 +64,7 @@ using System.Collections;
 		((teren2)GameObject.FindGameObjectWithTag("_teren").GetComponent(typeof(teren2))).StartCoroutine_Auto(((teren2)GameObject.FindGameObjectWithTag("_teren").GetComponent(typeof(teren2))).ZniszczPoziomy(1));
 		}
 			
-		((KameraShake)(((Component)kamera).GetComponent(typeof(KameraShake)))).StartCoroutine_Auto(((KameraShake)(((Component)kamera).GetComponent(typeof(KameraShake)))).Shake(silaTrzesienia, czasTrzesienia));
+		((KameraShake)kamera.GetComponent(typeof(KameraShake))).StartCoroutine_Auto(((KameraShake)kamera.GetComponent(typeof(KameraShake))).Shake(silaTrzesienia, czasTrzesienia));
 		
 		
      if(GraczRozwoj.dynamit_pkt >= GraczRozwoj.dynamit_bonus3)
@@ -78,7 +78,7 @@ using System.Collections;
 		{	
 			if(uaa.gameObject.layer == 24)
 			{
-				((Component)uaa).gameObject.rigidbody.AddExplosionForce (400 + Gracz1Stat.dynamit_sila_obrazenia * 3, y - new Vector3(0,-0.1f,0) , 70);
+				uaa.gameObject.rigidbody.AddExplosionForce (400 + Gracz1Stat.dynamit_sila_obrazenia * 3, y - new Vector3(0,-0.1f,0) , 70);
 			}			
 			else
 			{
@@ -104,7 +104,7 @@ using System.Collections;
 	&& uaa.name != "mob_Odpychacz(Clone)"
 	&& uaa.name != "mob_Odpychacz"
 	)			
-			    ((Component)uaa).gameObject.rigidbody.AddExplosionForce (Gracz1Stat.dynamit_zasieg*100 - 200, y,Gracz1Stat.dynamit_zasieg*100 , 2);
+			    uaa.gameObject.rigidbody.AddExplosionForce (Gracz1Stat.dynamit_zasieg*100 - 200, y,Gracz1Stat.dynamit_zasieg*100 , 2);
 			  }
 			}
 			

@@ -112,7 +112,7 @@ using UnityEngine;
 		var ray = Camera.main.ScreenPointToRay(screenPoint);
 		
 		var hit = new RaycastHit();
-		if (!Physics.Raycast(((Component)kamera).transform.position, ray.direction, out hit, Mathf.Infinity,maska))
+		if (!Physics.Raycast(kamera.transform.position, ray.direction, out hit, Mathf.Infinity,maska))
 			return new Vector3(666, 666, 666);
 		
 		return hit.point;

@@ -24,7 +24,7 @@ public class xpBar : MonoBehaviour{
 	private bool przerwij;
 	
 	public virtual IEnumerator  Start (){
-		kamera = (GameObject.FindWithTag("MainCamera") as GameObject).camera;
+		kamera = GameObject.FindWithTag("MainCamera").camera;
 		pasekZyciaScr = (GetComponent(typeof(healthBarPijaki)) as healthBarPijaki);
 		__quest = (GameObject.FindGameObjectWithTag("_questy").GetComponent(typeof(_quest)) as _quest);
 		if(((_questStat.q43) == (1))){
@@ -34,7 +34,7 @@ public class xpBar : MonoBehaviour{
 		{
 			float nowaSzerokosc = szerokosc;
 	var ramka = xpBar_bg.pixelInset;
-	ramka.width = (float) nowaSzerokosc;
+	ramka.width = nowaSzerokosc;
 			xpBar_bg.pixelInset = ramka;
 		}
 		float s;
@@ -43,14 +43,14 @@ public class xpBar : MonoBehaviour{
 			{
 				float nowaSzerokosc = szerokosc;
 	var ramka = wo.pixelInset;
-	ramka.width = (float) nowaSzerokosc;
+	ramka.width = nowaSzerokosc;
 				wo.pixelInset = ramka;
 				s = wo.pixelInset.width;
 			}
 			{
 				float nowaSzerokosc = s;
 	var ramka = xpZielony.pixelInset;
-	ramka.width = (float) nowaSzerokosc;
+	ramka.width = nowaSzerokosc;
 				xpZielony.pixelInset = ramka;
 			}
 		}
@@ -58,20 +58,20 @@ public class xpBar : MonoBehaviour{
 			{
 				float nowaSzerokosc = ((szerokosc) * ((Gracz1Stat.xp) / (Gracz1Stat.xpToNextLevel)));
 	var ramka = wo.pixelInset;
-	ramka.width = (float) nowaSzerokosc;
+	ramka.width = nowaSzerokosc;
 				wo.pixelInset = ramka;
 				s = wo.pixelInset.width;
 			}
 			{
 				float nowaSzerokosc = s;
 	var ramka = xpZielony.pixelInset;
-	ramka.width = (float) nowaSzerokosc;
+	ramka.width = nowaSzerokosc;
 				xpZielony.pixelInset = ramka;
 			}
 		}
 		while(true){
-			yield return new WaitForSeconds(((float) 20));
-			PlayerPrefs.SetInt("xp", (int)(((float)(Gracz1Stat.xp))));
+			yield return new WaitForSeconds(20);
+			PlayerPrefs.SetInt("xp", (int)Gracz1Stat.xp);
 		}
 	}
 	
@@ -89,7 +89,7 @@ public class xpBar : MonoBehaviour{
 			}
 			Gracz1Stat.xp = (Gracz1Stat.xp) - (Gracz1Stat.xpToNextLevel);
 			if((((Gracz1Stat.lvl) + (1)) > (1))){
-				go = (GameObject)(UnityEngine.Object.Instantiate(lvlPrefab, ((Vector3)((transform.position + new Vector3((float) 0, (float) 0.4f, (float) 0)))), transform.rotation));
+				go = (GameObject)UnityEngine.Object.Instantiate(lvlPrefab, transform.position + new Vector3(0, 0.4f, 0), transform.rotation);
 				go.transform.parent = kamera.transform;
 			}
 			Gracz1Stat.xpToNextLevel = (Gracz1Stat.xpToNextLevel) + ((Gracz1Stat.lvl) * (15f));
@@ -97,8 +97,8 @@ public class xpBar : MonoBehaviour{
 			GraczRozwoj.pozostale_pkt = (GraczRozwoj.pozostale_pkt) + (GraczRozwoj.punktyZaLvl);
 			GUI_PointsLeftGameSCR.WczytajPozostalePunkty();
 			PlayerPrefs.SetInt("lvl", Gracz1Stat.lvl);
-			PlayerPrefs.SetInt("xpToNextLevel", (int)(((float)(Gracz1Stat.xpToNextLevel))));
-			PlayerPrefs.SetInt("xp", (int)(((float)(Gracz1Stat.xp))));
+			PlayerPrefs.SetInt("xpToNextLevel", (int)Gracz1Stat.xpToNextLevel);
+			PlayerPrefs.SetInt("xp", (int)Gracz1Stat.xp);
 			PlayerPrefs.SetInt("pozostale_pkt", GraczRozwoj.pozostale_pkt);
 			Gracz1Stat.zycie_maxIlosc = (Gracz1Stat.zycie_maxIlosc) + (Gracz1Stat.zycieCoLvl);
 			Gracz1Stat.zycie = Gracz1Stat.zycie_maxIlosc;
@@ -121,7 +121,7 @@ public class xpBar : MonoBehaviour{
 				{
 					float nowaSzerokosc = szerokosc;
 	var ramka = wo.pixelInset;
-	ramka.width = (float) nowaSzerokosc;
+	ramka.width = nowaSzerokosc;
 					wo.pixelInset = ramka;
 				}
 			}
@@ -129,7 +129,7 @@ public class xpBar : MonoBehaviour{
 		if(!(lvlMax)){
 			float nowaSzerokosc = ((szerokosc) * ((Gracz1Stat.xp) / (Gracz1Stat.xpToNextLevel)));
 	var ramka = wo.pixelInset;
-	ramka.width = (float) nowaSzerokosc;
+	ramka.width = nowaSzerokosc;
 			wo.pixelInset = ramka;
 		}
 		StartCoroutine(ProwadzRed());
@@ -140,11 +140,11 @@ public class xpBar : MonoBehaviour{
 		var s = xpZielony.pixelInset.width;
 		while(((wo.pixelInset.width) != (xpZielony.pixelInset.width)) && !(przerwij)){
 			szybkosc = (szybkosc) + ((szybkosc) * (0.15f));
-			var lerp = Mathf.Lerp(s,((float)(((wo.pixelInset.width)))),((float)(szybkosc)));
+			var lerp = Mathf.Lerp(s, wo.pixelInset.width, szybkosc);
 			{
 				float nowaSzerokosc = lerp;
 	var ramka = xpZielony.pixelInset;
-	ramka.width = (float) nowaSzerokosc;
+	ramka.width = nowaSzerokosc;
 				xpZielony.pixelInset = ramka;
 			}
 			yield return null;
