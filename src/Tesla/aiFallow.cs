@@ -2,7 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class aiFallow : MonoBehaviour{
-#pragma warning disable 0108
 	Transform target;
 	public float moveSpeed = 2;
 	public float rotationSpeed = 2;

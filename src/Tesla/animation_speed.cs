@@ -2,7 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class animation_speed : MonoBehaviour{
-#pragma warning disable 0108
 	Animation _animation;
 	public float animationSpeed = 1;
 	

@@ -2,7 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class weapon_teslaInstant : MonoBehaviour{
-#pragma warning disable 0108
 	public GameObject wieza;
 	public GameObject wiezaCelPrefab;
 	public AudioClip audio_rzut;
