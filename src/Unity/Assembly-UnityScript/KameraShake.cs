@@ -15,15 +15,13 @@ public class KameraShake : MonoBehaviour
 
 	public virtual IEnumerator  Shake(float moc, float czas)
 	{
-		float a = Time.time;
-		while (Time.time < a + czas)
+		float poczatek = Time.time;
+		while (Time.time < poczatek + czas)
 		{
-			float c;
-			float b = c = UnityEngine.Random.Range(0.001f, 0.8f) * moc;
-			Vector3 d = transform.localPosition;
-			d.y = b;
-			Vector3 localPosition;
-			transform.localPosition = localPosition = d;
+			float wychylenie = UnityEngine.Random.Range(0.001f, 0.8f) * moc;
+			Vector3 pozycja = transform.localPosition;
+			pozycja.y = wychylenie;
+			transform.localPosition = pozycja;
 			yield return new WaitForSeconds(0.02f);
 		}
 		transform.localPosition = new Vector3(0, 0, 0);

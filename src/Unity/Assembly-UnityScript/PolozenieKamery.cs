@@ -34,34 +34,29 @@ public class PolozenieKamery : MonoBehaviour
 
 	public virtual void  LateUpdate()
 	{
-		float a = gracz.transform.position.x - 3.3f;
-		Vector3 b = transform.position;
-		b.x = a;
-		Vector3 position;
-		transform.position = position = b;
-		float d;
-		Vector3 c = transform.position;
-		c.z = d = gracz.transform.position.z;
-		Vector3 position2;
-		transform.position = position2 = c;
+		float x = gracz.transform.position.x - 3.3f;
+		Vector3 pozycja = transform.position;
+		pozycja.x = x;
+		transform.position = pozycja;
+		pozycja = transform.position;
+		pozycja.z = gracz.transform.position.z;
+		transform.position = pozycja;
 		if (controller.isGrounded)
 		{
 			pozycjaWPionie = gracz.transform.position.y + wysokoscWPionie;
 		}
-		float e = Mathf.Lerp(transform.position.y, pozycjaWPionie, szybkoscKemeryWPionie * Time.deltaTime);
-		Vector3 g = transform.position;
-		g.y = e;
-		Vector3 position3;
-		transform.position = position3 = g;
+		float y = Mathf.Lerp(transform.position.y, pozycjaWPionie, szybkoscKemeryWPionie * Time.deltaTime);
+		pozycja = transform.position;
+		pozycja.y = y;
+		transform.position = pozycja;
 	}
 
 	public virtual void  OdzyskajPozycje()
 	{
-		float a = gracz.transform.position.y + 7.6f;
-		Vector3 b = transform.position;
-		b.y = a;
-		Vector3 position;
-		transform.position = position = b;
+		float y = gracz.transform.position.y + 7.6f;
+		Vector3 pozycja = transform.position;
+		pozycja.y = y;
+		transform.position = pozycja;
 	}
 
 	public virtual void  Main()

@@ -17,11 +17,9 @@ public class weapon_TeslaCzas : MonoBehaviour
 	public virtual void  Start()
 	{
 		Gracz1Stat.tesla_czas_dzialania_timer = Gracz1Stat.tesla_czas_dzialania;
-		float a = 0.5f;
-		Color b = ikonaTesla.guiTexture.color;
-		b.a = a;
-		Color color;
-		ikonaTesla.guiTexture.color = color = b;
+		Color kolorIkony = ikonaTesla.guiTexture.color;
+		kolorIkony.a = 0.5f;
+		ikonaTesla.guiTexture.color = kolorIkony;
 		guiText.text = (Mathf.Round(Gracz1Stat.tesla_czas_dzialania_timer * 10) / 10).ToString("f1");
 	}
 
@@ -36,8 +34,6 @@ public class weapon_TeslaCzas : MonoBehaviour
 			Gracz1Stat.tesla_cooldown_timer = Gracz1Stat.tesla_cooldown;
 			Gracz1Stat.tesla_cooldown_ready = true;
 		}
-		float a;
-		Color b;
 		if (Gracz1Stat.tesla_czas_dzialania_timer > 0)
 		{
 			guiText.text = (Mathf.Round(Gracz1Stat.tesla_czas_dzialania_timer * 10) / 10).ToString("f1");
@@ -47,39 +43,33 @@ public class weapon_TeslaCzas : MonoBehaviour
 		{
 			guiText.text = RuntimeServices.op_Addition(string.Empty, (Mathf.Round(Gracz1Stat.tesla_cooldownDuzy_timer * 10) / 10).ToString("f1"));
 			guiText.material.color = Color.red;
-			a = 0.1f;
-			b = ikonaTesla.guiTexture.color;
-			b.a = a;
-			Color color2;
-			ikonaTesla.guiTexture.color = color2 = b;
+			Color kolorIkony = ikonaTesla.guiTexture.color;
+			kolorIkony.a = 0.1f;
+			ikonaTesla.guiTexture.color = kolorIkony;
 		}
 	}
 
 	public virtual IEnumerator  Laduj()
 	{
-		float a = 0.1f;
-		Color b;
-		Color color = b = ikonaTesla.guiTexture.color;
-		b.a = a;
-		Color color2;
-		ikonaTesla.guiTexture.color = color2 = b;
+		Color kolorIkony = ikonaTesla.guiTexture.color;
+		kolorIkony.a = 0.1f;
+		ikonaTesla.guiTexture.color = kolorIkony;
 		Gracz1Stat.tesla_cooldownDuzy_timer = Gracz1Stat.tesla_cooldownDuzy;
 		yield return StartCoroutine_Auto(OdliczanieLadowania());
 		Gracz1Stat.tesla_czestotliwosc_strzalu_timer = Gracz1Stat.tesla_czestotliwosc_strzalu;
 		Gracz1Stat.tesla_czas_dzialania_timer = Gracz1Stat.tesla_czas_dzialania;
 		Gracz1Stat.tesla_laduje = false;
 		audio.PlayOneShot(zaladowaneTesla);
-		float c = 0.5f;
-		Color d = ikonaTesla.guiTexture.color;
-		d.a = c;
-		ikonaTesla.guiTexture.color = d;
+		kolorIkony = ikonaTesla.guiTexture.color;
+		kolorIkony.a = 0.5f;
+		ikonaTesla.guiTexture.color = kolorIkony;
 		guiText.text = (Mathf.Round(Gracz1Stat.tesla_czas_dzialania_timer * 10) / 10).ToString("f1");
 	}
 
 	public virtual IEnumerator  OdliczanieLadowania()
 	{
-		int a = 0;
-		while (a < Gracz1Stat.tesla_cooldownDuzy * 10)
+		int i = 0;
+		while (i < Gracz1Stat.tesla_cooldownDuzy * 10)
 		{
 			Gracz1Stat.tesla_cooldownDuzy_timer -= 0.1f;
 			if (Gracz1Stat.tesla_cooldownDuzy_timer < 0)
@@ -87,7 +77,7 @@ public class weapon_TeslaCzas : MonoBehaviour
 				Gracz1Stat.tesla_cooldownDuzy_timer = 0;
 			}
 			yield return new WaitForSeconds(0.1f);
-			a++;
+			i++;
 		}
 	}
 

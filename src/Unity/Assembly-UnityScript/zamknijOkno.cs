@@ -54,12 +54,11 @@ public class zamknijOkno : MonoBehaviour
 
 	public virtual void  Dzialaj()
 	{
-		bool a = true;
 		if (hoverZablokowany.zablokowane)
 		{
 			return;
 		}
-		if (((pozycjaHelp)kameraTlo.GetComponent(typeof(pozycjaHelp))).enabled == a)
+		if (((pozycjaHelp)kameraTlo.GetComponent(typeof(pozycjaHelp))).enabled)
 		{
 			((pozycjaHelp)kameraTlo.GetComponent(typeof(pozycjaHelp))).enabled = false;
 			((cam_lookAtCamTlo)kameraTlo.GetComponent(typeof(cam_lookAtCamTlo))).StartCoroutine_Auto(((cam_lookAtCamTlo)kameraTlo.GetComponent(typeof(cam_lookAtCamTlo))).Wracaj());
@@ -70,7 +69,7 @@ public class zamknijOkno : MonoBehaviour
 				((hover)przyciskCredits.GetComponent(typeof(hover))).StartCoroutine_Auto(((hover)przyciskCredits.GetComponent(typeof(hover))).Zablokuj());
 			}
 		}
-		if (((pozycjaStatow)kameraTlo.GetComponent(typeof(pozycjaStatow))).enabled == a)
+		if (((pozycjaStatow)kameraTlo.GetComponent(typeof(pozycjaStatow))).enabled)
 		{
 			((pozycjaStatow)kameraTlo.GetComponent(typeof(pozycjaStatow))).enabled = false;
 			((cam_lookAtCamTlo)kameraTlo.GetComponent(typeof(cam_lookAtCamTlo))).StartCoroutine_Auto(((cam_lookAtCamTlo)kameraTlo.GetComponent(typeof(cam_lookAtCamTlo))).Wracaj());
@@ -81,7 +80,7 @@ public class zamknijOkno : MonoBehaviour
 				((hover)przyciskCredits.GetComponent(typeof(hover))).StartCoroutine_Auto(((hover)przyciskCredits.GetComponent(typeof(hover))).Zablokuj());
 			}
 		}
-		if (((pozycjaCredits)kameraTlo.GetComponent(typeof(pozycjaCredits))).enabled == a)
+		if (((pozycjaCredits)kameraTlo.GetComponent(typeof(pozycjaCredits))).enabled)
 		{
 			((pozycjaCredits)kameraTlo.GetComponent(typeof(pozycjaCredits))).enabled = false;
 			((cam_lookAtCamTlo)kameraTlo.GetComponent(typeof(cam_lookAtCamTlo))).StartCoroutine_Auto(((cam_lookAtCamTlo)kameraTlo.GetComponent(typeof(cam_lookAtCamTlo))).Wracaj());
