@@ -36,8 +36,8 @@ using UnityEngine;
 		aktualnyPoziom = ((spawn1)teren.GetComponent(typeof(spawn1))).listaPoziomow[0];
 		if(!aktualnyPoziom)
 			aktualnyPoziom = ((spawn1)teren.GetComponent(typeof(spawn1))).listaPoziomow[1];
-		var a = (Transform)(((spawnPoziomu)aktualnyPoziom.GetComponent(typeof(spawnPoziomu))).WylosujHexa("go"));
-		transform.position = a.position + new Vector3(0, 3, 0);
+		var wylosowanyHex = (Transform)(((spawnPoziomu)aktualnyPoziom.GetComponent(typeof(spawnPoziomu))).WylosujHexa("go"));
+		transform.position = wylosowanyHex.position + new Vector3(0, 3, 0);
 		
 		if(gameObject.name == "tesla tower(Clone)")
 			return;
@@ -51,7 +51,7 @@ using UnityEngine;
 		else
 		{
 			((healthBarMoba)gameObject.GetComponent(typeof(healthBarMoba))).StartCoroutine_Auto(((healthBarMoba)gameObject.GetComponent(typeof(healthBarMoba))).odejmijZycie(((healthBarMoba)GetComponent(typeof(healthBarMoba))).health_max * 0.1f,"blad"));
-			((zycieTilesa)a.GetComponent(typeof(zycieTilesa))).StartCoroutine_Auto(((zycieTilesa)a.GetComponent(typeof(zycieTilesa))).odejmijZycie(((healthBarMoba)GetComponent(typeof(healthBarMoba))).health,"narodziny"));
+			((zycieTilesa)wylosowanyHex.GetComponent(typeof(zycieTilesa))).StartCoroutine_Auto(((zycieTilesa)wylosowanyHex.GetComponent(typeof(zycieTilesa))).odejmijZycie(((healthBarMoba)GetComponent(typeof(healthBarMoba))).health,"narodziny"));
 		}
 		
 			}

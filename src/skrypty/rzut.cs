@@ -45,10 +45,10 @@ using UnityEngine;
 			
 		
 		cel.transform.position = p;
-		var r = cel.transform.position.y + 0.1f;
-		var x = cel.transform.position;
-		x.y = r;
-		cel.transform.position = x;
+		var wysokoscCelu = cel.transform.position.y + 0.1f;
+		var pozycjaCelu = cel.transform.position;
+		pozycjaCelu.y = wysokoscCelu;
+		cel.transform.position = pozycjaCelu;
 		
 		if (Gracz1Stat.bomby_cooldown_ready && Input.GetButtonDown("Fire1") && Gracz1Stat.bomby_posiadanie && Gracz1Stat.zyje)
 		{

@@ -57,7 +57,7 @@ using System.Collections;
     public virtual  void Strzelaj ()
 	{
 		tworzDzwiekS.GrajDzwiek(tworzDzwiekSGlosnosc,wybuchDynamitu,transform.position);
-		var y = transform.position;
+		var miejsce = transform.position;
 		
 	 	if(GraczRozwoj.dynamit_pkt >= GraczRozwoj.dynamit_bonus2)
 		{
@@ -72,53 +72,53 @@ using System.Collections;
 	  	Podpal();  
      }
 
-		wZasiegu = Physics.OverlapSphere(y, Gracz1Stat.dynamit_zasieg, maskMoby);
+		wZasiegu = Physics.OverlapSphere(miejsce, Gracz1Stat.dynamit_zasieg, maskMoby);
 		
-		foreach(var uaa in wZasiegu)
+		foreach(var trafiony in wZasiegu)
 		{	
-			if(uaa.gameObject.layer == 24)
+			if(trafiony.gameObject.layer == 24)
 			{
-				uaa.gameObject.rigidbody.AddExplosionForce (400 + Gracz1Stat.dynamit_sila_obrazenia * 3, y - new Vector3(0,-0.1f,0) , 70);
+				trafiony.gameObject.rigidbody.AddExplosionForce (400 + Gracz1Stat.dynamit_sila_obrazenia * 3, miejsce - new Vector3(0,-0.1f,0) , 70);
 			}			
 			else
 			{
-			float odlegloscr = Vector3.Distance (uaa.transform.position, y); // odleglosc od srodka wybuchu
-			float eqr;
-			if(odlegloscr < Gracz1Stat.dynamit_zasieg*0.6f)
-				eqr = 1;
+			float odleglosc = Vector3.Distance (trafiony.transform.position, miejsce); // odleglosc od srodka wybuchu
+			float mnoznikObrazen;
+			if(odleglosc < Gracz1Stat.dynamit_zasieg*0.6f)
+				mnoznikObrazen = 1;
 			else
-			eqr = 1 - (odlegloscr - Gracz1Stat.dynamit_zasieg*0.6f) / (Gracz1Stat.dynamit_zasieg - Gracz1Stat.dynamit_zasieg*0.6f);
-			if(eqr>0)
+			mnoznikObrazen = 1 - (odleglosc - Gracz1Stat.dynamit_zasieg*0.6f) / (Gracz1Stat.dynamit_zasieg - Gracz1Stat.dynamit_zasieg*0.6f);
+			if(mnoznikObrazen>0)
 			{
 				
-			if(uaa.tag == "mob")
+			if(trafiony.tag == "mob")
 			{
-			  if(uaa)
+			  if(trafiony)
 			  {
-			  	var injectabler = (healthBarMoba)uaa.gameObject.GetComponent(typeof(healthBarMoba));
-			    injectabler.StartCoroutine_Auto(injectabler.odejmijZycie(Gracz1Stat.dynamit_sila_obrazenia*eqr, "dynamit"));		
+			  	var zycieMoba = (healthBarMoba)trafiony.gameObject.GetComponent(typeof(healthBarMoba));
+			    zycieMoba.StartCoroutine_Auto(zycieMoba.odejmijZycie(Gracz1Stat.dynamit_sila_obrazenia*mnoznikObrazen, "dynamit"));		
 	if(dynamit_bonus1
-	&& uaa.name != "mob_Spectator1(Clone)"
-	&& uaa.name != "mob_Spectator2(Clone)"
-	&& uaa.name != "mob_Spectator3(Clone)"
-	&& uaa.name != "mob_Odpychacz(Clone)"
-	&& uaa.name != "mob_Odpychacz"
+	&& trafiony.name != "mob_Spectator1(Clone)"
+	&& trafiony.name != "mob_Spectator2(Clone)"
+	&& trafiony.name != "mob_Spectator3(Clone)"
+	&& trafiony.name != "mob_Odpychacz(Clone)"
+	&& trafiony.name != "mob_Odpychacz"
 	)			
-			    uaa.gameObject.rigidbody.AddExplosionForce (Gracz1Stat.dynamit_zasieg*100 - 200, y,Gracz1Stat.dynamit_zasieg*100 , 2);
+			    trafiony.gameObject.rigidbody.AddExplosionForce (Gracz1Stat.dynamit_zasieg*100 - 200, miejsce,Gracz1Stat.dynamit_zasieg*100 , 2);
 			  }
 			}
 			
 		else
 		{
-		 var injectabler2 = (zycieTilesa)(uaa.gameObject.GetComponent(typeof(zycieTilesa)));
-   	injectabler2.StartCoroutine_Auto(injectabler2.odejmijZycie(Gracz1Stat.dynamit_sila_obrazenia*eqr, "dynamit"));
+		 var zycieTilesaSkrypt = (zycieTilesa)(trafiony.gameObject.GetComponent(typeof(zycieTilesa)));
+   	zycieTilesaSkrypt.StartCoroutine_Auto(zycieTilesaSkrypt.odejmijZycie(Gracz1Stat.dynamit_sila_obrazenia*mnoznikObrazen, "dynamit"));
    	
 		}
 	}
 	}
 		}
 		
-		Object.Instantiate(explosionPrefab, y + new Vector3(0, 0.2f, 0), Quaternion.identity);
+		Object.Instantiate(explosionPrefab, miejsce + new Vector3(0, 0.2f, 0), Quaternion.identity);
 		Object.Destroy(gameObject);
 	}
 }

@@ -50,10 +50,10 @@ using UnityEngine;
 			return;
 
 		cel.transform.position = p;
-		var r = cel.transform.position.y + 0.1f;
-		var x = cel.transform.position;
-		x.y = r;
-		cel.transform.position = x;
+		var wysokoscCelu = cel.transform.position.y + 0.1f;
+		var pozycjaCelu = cel.transform.position;
+		pozycjaCelu.y = wysokoscCelu;
+		cel.transform.position = pozycjaCelu;
 		
 
 		
