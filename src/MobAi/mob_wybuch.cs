@@ -53,7 +53,7 @@ public class mob_wybuch : MonoBehaviour {
 				if(Gracz1Stat.zyje == false) continue;
 			}
 			
-			float dystans2 = 0.0f;
+			float dystans = 0.0f;
 			RaycastHit[] hits = Physics.RaycastAll(transf.position+new Vector3(0,0.5f,0),
 						hexyWZasiegu[i].transform.position-miejsce-new Vector3(0,0.5f,0),zasieg,maskHexyPlayer);
 			
@@ -62,17 +62,16 @@ public class mob_wybuch : MonoBehaviour {
 				for(int j=0;j < hits.Length;j++) {
 					if(hexyWZasiegu[i].transform.position == hits[j].transform.position)
 					{
-						RaycastHit hit2 = hits[j];
-						dystans2 = hit2.distance;
+						dystans = hits[j].distance;
 					}
 				}
 			}
 			else
-				dystans2 = Vector3.Distance(hexyWZasiegu[i].transform.position,miejsce)*0.1f;
+				dystans = Vector3.Distance(hexyWZasiegu[i].transform.position,miejsce)*0.1f;
 			
 			float damageFraction;
-			if(dystans2 < zasieg*0.4f) damageFraction = 1;//full damage
-			else damageFraction = 1 - (dystans2-zasieg*0.4f)/(zasieg-zasieg*0.4f);
+			if(dystans < zasieg*0.4f) damageFraction = 1;//full damage
+			else damageFraction = 1 - (dystans-zasieg*0.4f)/(zasieg-zasieg*0.4f);
 				
 			if(damageFraction>0)
 				if(zycieTilesaSkrypt != null)

@@ -72,17 +72,17 @@ public class zadajObrazenia : MonoBehaviour
 				kamera.StartCoroutine_Auto(kamera.Shake(silaTrzesienia, czasTrzesienia));
 				wZasiegu = Physics.OverlapSphere(miejsce, Gracz1Stat.bomby_zasieg, (int)mask);
 				int i = 0;
-				Collider[] array = wZasiegu;
-				for (int length = array.Length; i < length; i++)
+				Collider[] trafione = wZasiegu;
+				for (int length = trafione.Length; i < length; i++)
 				{
-					if (array[i].gameObject.layer == 24)
+					if (trafione[i].gameObject.layer == 24)
 					{
-						array[i].gameObject.rigidbody.AddExplosionForce(200 + Gracz1Stat.bomby_sila_obrazenia, miejsce - new Vector3(0, -0.1f, 0), 40);
+						trafione[i].gameObject.rigidbody.AddExplosionForce(200 + Gracz1Stat.bomby_sila_obrazenia, miejsce - new Vector3(0, -0.1f, 0), 40);
 					}
 					else
 					{
-						zycieTilesa zycieTilesaSkrypt = (zycieTilesa)array[i].gameObject.GetComponent(typeof(zycieTilesa));
-						healthBarMoba zycieMobaSkrypt = (healthBarMoba)array[i].gameObject.GetComponent(typeof(healthBarMoba));
+						zycieTilesa zycieTilesaSkrypt = (zycieTilesa)trafione[i].gameObject.GetComponent(typeof(zycieTilesa));
+						healthBarMoba zycieMobaSkrypt = (healthBarMoba)trafione[i].gameObject.GetComponent(typeof(healthBarMoba));
 						if (zycieTilesaSkrypt)
 						{
 							if (zycieTilesaSkrypt.zniszczony)
@@ -97,31 +97,30 @@ public class zadajObrazenia : MonoBehaviour
 								continue;
 							}
 						}
-						float dystans2 = Vector3.Distance(array[i].transform.position, miejsce);
-						RaycastHit[] hits = Physics.RaycastAll(transform.position, array[i].transform.position - miejsce, Gracz1Stat.bomby_zasieg, (int)mask);
+						float dystans = Vector3.Distance(trafione[i].transform.position, miejsce);
+						RaycastHit[] hits = Physics.RaycastAll(transform.position, trafione[i].transform.position - miejsce, Gracz1Stat.bomby_zasieg, (int)mask);
 						if (hits.Length > 0)
 						{
 							for (int j = 0; j < hits.Length; j++)
 							{
-								if (array[i].transform.position == hits[j].transform.position)
+								if (trafione[i].transform.position == hits[j].transform.position)
 								{
-									RaycastHit hit = hits[j];
-									dystans2 = hit.distance;
+									dystans = hits[j].distance;
 								}
 							}
 						}
 						else
 						{
-							dystans2 = Vector3.Distance(array[i].transform.position, miejsce);
+							dystans = Vector3.Distance(trafione[i].transform.position, miejsce);
 						}
 						float damageFraction;
-						if (dystans2 < Gracz1Stat.bomby_zasieg * 0.4f)
+						if (dystans < Gracz1Stat.bomby_zasieg * 0.4f)
 						{
 							damageFraction = 1;
 						}
 						else
 						{
-							damageFraction = 1 - (dystans2 - Gracz1Stat.bomby_zasieg * 0.4f) / (Gracz1Stat.bomby_zasieg - Gracz1Stat.bomby_zasieg * 0.4f);
+							damageFraction = 1 - (dystans - Gracz1Stat.bomby_zasieg * 0.4f) / (Gracz1Stat.bomby_zasieg - Gracz1Stat.bomby_zasieg * 0.4f);
 						}
 						if (!(damageFraction <= 0))
 						{
@@ -132,7 +131,7 @@ public class zadajObrazenia : MonoBehaviour
 							else if (zycieMobaSkrypt)
 							{
 								zycieMobaSkrypt.StartCoroutine_Auto(zycieMobaSkrypt.odejmijZycie(Gracz1Stat.bomby_sila_obrazenia * damageFraction, "bomba"));
-								array[i].gameObject.rigidbody.AddExplosionForce(100 + Gracz1Stat.bomby_sila_obrazenia, miejsce - new Vector3(0, -0.1f, 0), 20);
+								trafione[i].gameObject.rigidbody.AddExplosionForce(100 + Gracz1Stat.bomby_sila_obrazenia, miejsce - new Vector3(0, -0.1f, 0), 20);
 							}
 						}
 					}
