@@ -125,11 +125,11 @@ public class mob_mrPatato : MonoBehaviour {
 	public IEnumerator Fala2 () {
 		for (int i = 1; i <= 8; i++){
 			// instantiate bullet
-            GameObject mob2 = (GameObject)Instantiate(mob_maggotZiemny, transform.position+new Vector3(0,0.2f,0), transform.rotation) ;
-			mob2.GetComponent<mob_podazanie_rakieta>().przestacZakrecacCzasPrzed=100;
-			mob2.GetComponent<zabijMobaPo>().zabijPo = 2.5f;
+            GameObject mob = (GameObject)Instantiate(mob_maggotZiemny, transform.position+new Vector3(0,0.2f,0), transform.rotation) ;
+			mob.GetComponent<mob_podazanie_rakieta>().przestacZakrecacCzasPrzed=100;
+			mob.GetComponent<zabijMobaPo>().zabijPo = 2.5f;
             // nadanie rotacji
-            mob2.transform.Rotate(0, Mathf.Atan2(dir.x, dir.z)*Mathf.Rad2Deg-transform.rotation.eulerAngles.y-75+18.75f*i, 0) ;
+            mob.transform.Rotate(0, Mathf.Atan2(dir.x, dir.z)*Mathf.Rad2Deg-transform.rotation.eulerAngles.y-75+18.75f*i, 0) ;
             // czekanie
             yield return new WaitForSeconds(0.25f);
         }
@@ -139,10 +139,10 @@ public class mob_mrPatato : MonoBehaviour {
 	public IEnumerator Fala3 () {
 		for (int i = 1; i <= 8; i++){
 			// instantiate bullet
-            GameObject mob3 = (GameObject)Instantiate(mob_maggotZiemny, transform.position+new Vector3(0,0.2f,0), transform.rotation) ;
+            GameObject mob = (GameObject)Instantiate(mob_maggotZiemny, transform.position+new Vector3(0,0.2f,0), transform.rotation) ;
 			
             // nadanie rotacji
-            mob3.transform.Rotate(0, Mathf.Atan2(dir.x, dir.z)*Mathf.Rad2Deg-transform.rotation.eulerAngles.y+ Random.Range(-12,12), 0) ;
+            mob.transform.Rotate(0, Mathf.Atan2(dir.x, dir.z)*Mathf.Rad2Deg-transform.rotation.eulerAngles.y+ Random.Range(-12,12), 0) ;
             // czekanie
             yield return new WaitForSeconds(0.2f);
         }

@@ -10,7 +10,7 @@ public class mob_odpychacz : MonoBehaviour {
 	public Collider[] wZasiegu;
 	public float obrazenia=10f;
 	public float czestotliwosc=0.5f;
-	private ImpactReceiver script;
+	private ImpactReceiver graczOdepchnij;
 	
 	private Transform gracz;
 	private healthBarPijaki skryptPijaki;
@@ -25,7 +25,7 @@ public class mob_odpychacz : MonoBehaviour {
 		
 		 gracz = GameObject.FindWithTag("Player").transform;
 		
-		 script  =  gracz.transform.GetComponent<ImpactReceiver>();
+		 graczOdepchnij  =  gracz.transform.GetComponent<ImpactReceiver>();
 		 skryptPijaki = gracz.gameObject.GetComponent<healthBarPijaki>();
 		 
 		 while(true){
@@ -76,9 +76,9 @@ public class mob_odpychacz : MonoBehaviour {
      		   // tworzenie obrazenia
 	  	     		skryptPijaki.odejmijZycie(obrazenia);
 				 
-				 		if(script){
+				 		if(graczOdepchnij){
 					 	dir = (wZasiegu[i].transform.position )-miejsce;
-						script.AddImpact(dir+new Vector3(0,dodatkowaWysokosc,0), force);
+						graczOdepchnij.AddImpact(dir+new Vector3(0,dodatkowaWysokosc,0), force);
 				 		}
 					
 					

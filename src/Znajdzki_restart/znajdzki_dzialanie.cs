@@ -43,8 +43,6 @@ public class znajdzki_dzialanie : MonoBehaviour
 	
 	public int LosujZnajdzke (Vector3 miejsce)
 	{
-		var miejsceZn = miejsce;
-		
 		var szansa = Random.Range (0, 100);
 		if (Gracz1Stat.Znajdzki_SzansaNaWypadniecie > szansa)
 		{
@@ -60,7 +58,7 @@ public class znajdzki_dzialanie : MonoBehaviour
 			
 			
 			ostatniaZnajdzka = ZnajdzkaPref.name;
-			var Znajdzka = (GameObject)Instantiate (ZnajdzkaPref, miejsceZn, Quaternion.identity);
+			var Znajdzka = (GameObject)Instantiate (ZnajdzkaPref, miejsce, Quaternion.identity);
 			
 			Znajdzka.SetActiveRecursively(true);
 		}

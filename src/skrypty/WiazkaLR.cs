@@ -24,7 +24,6 @@ public class WiazkaLR : MonoBehaviour
 	public virtual void Start ()
 	{
 		LineRenderer renderer = (LineRenderer)GetComponent(typeof(LineRenderer));
-		renderer = (LineRenderer)GetComponent(typeof(LineRenderer));
 		renderer.useWorldSpace = true;
 	}
 	
@@ -55,11 +54,11 @@ public class WiazkaLR : MonoBehaviour
 		Vector3 P = Vector3.zero;
 		for (int i = 0; i < numberOfPoints; i++) {
 			
-			float t2 = numberOfPoints > 1 ? i / (numberOfPoints - 1.0f) : 0;
-			P = (2.0F * t2 * t2 * t2 - 3.0F * t2 * t2 + 1.0F) * P0 +
-				(t2 * t2 * t2 - 2.0F * t2 * t2 + t2) * T0 +
-				(-2.0F * t2 * t2 * t2 + 3.0F * t2 * t2) * P1 +
-				(t2 * t2 * t2 - t2 * t2) * T1;
+			float t = numberOfPoints > 1 ? i / (numberOfPoints - 1.0f) : 0;
+			P = (2.0F * t * t * t - 3.0F * t * t + 1.0F) * P0 +
+				(t * t * t - 2.0F * t * t + t) * T0 +
+				(-2.0F * t * t * t + 3.0F * t * t) * P1 +
+				(t * t * t - t * t) * T1;
 		
 			renderer.SetPosition(i, P);
 		}

@@ -203,8 +203,7 @@ public class healthBarMoba : MonoBehaviour
             }
             if (_questStat.q3 == 1 || _questStat.q6 == 1 || _questStat.q11 == 1 || _questStat.q27 == 1 || _questStat.q28 == 1 || _questStat.q31 == 1 || _questStat.q44 == 1 || _questStat.q49 == 1)
             {
-                string monster_Killed1 = gameObject.name;
-                __quest.q_zabij(monster_Killed1, bron);
+                __quest.q_zabij(gameObject.name, bron);
             }
             GraczStats.killed++;
             //combo
