@@ -46,7 +46,7 @@ public class zmien : UnityEngine.MonoBehaviour
         {
             ((Obrazenia_bar)this.GetComponent(typeof(Obrazenia_bar))).StartCoroutine_Auto(((Obrazenia_bar)this.GetComponent(typeof(Obrazenia_bar))).ZmienTo(ile));
 
-            if (GraczRozwoj.obrazenia_pkt >= GraczRozwoj.zycie_bonus1)
+            if (GraczRozwoj.obrazenia_pkt >= GraczRozwoj.obrazenia_bonus1)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 100, 100, 128);
@@ -57,7 +57,7 @@ public class zmien : UnityEngine.MonoBehaviour
                 this.guiTexture.color = new UnityEngine.Color32(128, 128, 128, 128);
             }
 
-            if (GraczRozwoj.obrazenia_pkt >= GraczRozwoj.zycie_bonus2)
+            if (GraczRozwoj.obrazenia_pkt >= GraczRozwoj.obrazenia_bonus2)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 70, 70, 128);
@@ -65,7 +65,7 @@ public class zmien : UnityEngine.MonoBehaviour
             else
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie;
 
-            if (GraczRozwoj.obrazenia_pkt >= GraczRozwoj.zycie_bonus3)
+            if (GraczRozwoj.obrazenia_pkt >= GraczRozwoj.obrazenia_bonus3)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 30, 30, 128);
@@ -77,7 +77,7 @@ public class zmien : UnityEngine.MonoBehaviour
         {
             ((Zrecznosc_bar)this.GetComponent(typeof(Zrecznosc_bar))).StartCoroutine_Auto(((Zrecznosc_bar)this.GetComponent(typeof(Zrecznosc_bar))).ZmienTo(ile));
 
-            if (GraczRozwoj.zrecznosc_pkt >= GraczRozwoj.zycie_bonus1)
+            if (GraczRozwoj.zrecznosc_pkt >= GraczRozwoj.zrecznosc_bonus1)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 100, 100, 128);
@@ -88,7 +88,7 @@ public class zmien : UnityEngine.MonoBehaviour
                 this.guiTexture.color = new UnityEngine.Color32(128, 128, 128, 128);
             }
 
-            if (GraczRozwoj.zrecznosc_pkt >= GraczRozwoj.zycie_bonus2)
+            if (GraczRozwoj.zrecznosc_pkt >= GraczRozwoj.zrecznosc_bonus2)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 70, 70, 128);
@@ -96,7 +96,7 @@ public class zmien : UnityEngine.MonoBehaviour
             else
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie;
 
-            if (GraczRozwoj.zrecznosc_pkt >= GraczRozwoj.zycie_bonus3)
+            if (GraczRozwoj.zrecznosc_pkt >= GraczRozwoj.zrecznosc_bonus3)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 30, 30, 128);
@@ -108,7 +108,7 @@ public class zmien : UnityEngine.MonoBehaviour
         {
             ((Magnet_bar)this.GetComponent(typeof(Magnet_bar))).StartCoroutine_Auto(((Magnet_bar)this.GetComponent(typeof(Magnet_bar))).ZmienTo(ile));
 
-            if (GraczRozwoj.magnet_pkt >= GraczRozwoj.zycie_bonus1)
+            if (GraczRozwoj.magnet_pkt >= GraczRozwoj.magnet_bonus1)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 100, 100, 128);
@@ -119,7 +119,7 @@ public class zmien : UnityEngine.MonoBehaviour
                 this.guiTexture.color = new UnityEngine.Color32(128, 128, 128, 128);
             }
 
-            if (GraczRozwoj.magnet_pkt >= GraczRozwoj.zycie_bonus2)
+            if (GraczRozwoj.magnet_pkt >= GraczRozwoj.magnet_bonus2)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 70, 70, 128);
@@ -127,7 +127,7 @@ public class zmien : UnityEngine.MonoBehaviour
             else
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie;
 
-            if (GraczRozwoj.magnet_pkt >= GraczRozwoj.zycie_bonus3)
+            if (GraczRozwoj.magnet_pkt >= GraczRozwoj.magnet_bonus3)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 30, 30, 128);
@@ -139,7 +139,7 @@ public class zmien : UnityEngine.MonoBehaviour
         {
             ((Buffy_bar)this.GetComponent(typeof(Buffy_bar))).StartCoroutine_Auto(((Buffy_bar)this.GetComponent(typeof(Buffy_bar))).ZmienTo(ile));
 
-            if (GraczRozwoj.buffy_pkt >= GraczRozwoj.zycie_bonus1)
+            if (GraczRozwoj.buffy_pkt >= GraczRozwoj.buffy_bonus1)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 100, 100, 128);
@@ -150,7 +150,7 @@ public class zmien : UnityEngine.MonoBehaviour
                 this.guiTexture.color = new UnityEngine.Color32(128, 128, 128, 128);
             }
 
-            if (GraczRozwoj.buffy_pkt >= GraczRozwoj.zycie_bonus2)
+            if (GraczRozwoj.buffy_pkt >= GraczRozwoj.buffy_bonus2)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 70, 70, 128);
@@ -158,7 +158,7 @@ public class zmien : UnityEngine.MonoBehaviour
             else
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie;
 
-            if (GraczRozwoj.buffy_pkt >= GraczRozwoj.zycie_bonus3)
+            if (GraczRozwoj.buffy_pkt >= GraczRozwoj.buffy_bonus3)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 30, 30, 128);
@@ -170,7 +170,7 @@ public class zmien : UnityEngine.MonoBehaviour
         {
             ((Bomby_bar)this.GetComponent(typeof(Bomby_bar))).StartCoroutine_Auto(((Bomby_bar)this.GetComponent(typeof(Bomby_bar))).ZmienTo(ile));
 
-            if (GraczRozwoj.bomby_pkt >= GraczRozwoj.zycie_bonus1)
+            if (GraczRozwoj.bomby_pkt >= GraczRozwoj.bomby_bonus1)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 100, 100, 128);
@@ -181,7 +181,7 @@ public class zmien : UnityEngine.MonoBehaviour
                 this.guiTexture.color = new UnityEngine.Color32(128, 128, 128, 128);
             }
 
-            if (GraczRozwoj.bomby_pkt >= GraczRozwoj.zycie_bonus2)
+            if (GraczRozwoj.bomby_pkt >= GraczRozwoj.bomby_bonus2)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 70, 70, 128);
@@ -189,7 +189,7 @@ public class zmien : UnityEngine.MonoBehaviour
             else
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie;
 
-            if (GraczRozwoj.bomby_pkt >= GraczRozwoj.zycie_bonus3)
+            if (GraczRozwoj.bomby_pkt >= GraczRozwoj.bomby_bonus3)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 30, 30, 128);
@@ -201,7 +201,7 @@ public class zmien : UnityEngine.MonoBehaviour
         {
             ((Shotgun_bar)this.GetComponent(typeof(Shotgun_bar))).StartCoroutine_Auto(((Shotgun_bar)this.GetComponent(typeof(Shotgun_bar))).ZmienTo(ile));
 
-            if (GraczRozwoj.shotgun_pkt >= GraczRozwoj.zycie_bonus1)
+            if (GraczRozwoj.shotgun_pkt >= GraczRozwoj.shotgun_bonus1)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 100, 100, 128);
@@ -212,7 +212,7 @@ public class zmien : UnityEngine.MonoBehaviour
                 this.guiTexture.color = new UnityEngine.Color32(128, 128, 128, 128);
             }
 
-            if (GraczRozwoj.shotgun_pkt >= GraczRozwoj.zycie_bonus2)
+            if (GraczRozwoj.shotgun_pkt >= GraczRozwoj.shotgun_bonus2)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 70, 70, 128);
@@ -220,7 +220,7 @@ public class zmien : UnityEngine.MonoBehaviour
             else
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie;
 
-            if (GraczRozwoj.shotgun_pkt >= GraczRozwoj.zycie_bonus3)
+            if (GraczRozwoj.shotgun_pkt >= GraczRozwoj.shotgun_bonus3)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 30, 30, 128);
@@ -232,7 +232,7 @@ public class zmien : UnityEngine.MonoBehaviour
         {
             ((Tesla_bar)this.GetComponent(typeof(Tesla_bar))).StartCoroutine_Auto(((Tesla_bar)this.GetComponent(typeof(Tesla_bar))).ZmienTo(ile));
 
-            if (GraczRozwoj.tesla_pkt >= GraczRozwoj.zycie_bonus1)
+            if (GraczRozwoj.tesla_pkt >= GraczRozwoj.tesla_bonus1)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 100, 100, 128);
@@ -243,7 +243,7 @@ public class zmien : UnityEngine.MonoBehaviour
                 this.guiTexture.color = new UnityEngine.Color32(128, 128, 128, 128);
             }
 
-            if (GraczRozwoj.tesla_pkt >= GraczRozwoj.zycie_bonus2)
+            if (GraczRozwoj.tesla_pkt >= GraczRozwoj.tesla_bonus2)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 70, 70, 128);
@@ -251,7 +251,7 @@ public class zmien : UnityEngine.MonoBehaviour
             else
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie;
 
-            if (GraczRozwoj.tesla_pkt >= GraczRozwoj.zycie_bonus3)
+            if (GraczRozwoj.tesla_pkt >= GraczRozwoj.tesla_bonus3)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 30, 30, 128);
@@ -263,7 +263,7 @@ public class zmien : UnityEngine.MonoBehaviour
         {
             ((Dynamit_bar)this.GetComponent(typeof(Dynamit_bar))).StartCoroutine_Auto(((Dynamit_bar)this.GetComponent(typeof(Dynamit_bar))).ZmienTo(ile));
 
-            if (GraczRozwoj.dynamit_pkt >= GraczRozwoj.zycie_bonus1)
+            if (GraczRozwoj.dynamit_pkt >= GraczRozwoj.dynamit_bonus1)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus1.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 100, 100, 128);
@@ -274,7 +274,7 @@ public class zmien : UnityEngine.MonoBehaviour
                 this.guiTexture.color = new UnityEngine.Color32(128, 128, 128, 128);
             }
 
-            if (GraczRozwoj.dynamit_pkt >= GraczRozwoj.zycie_bonus2)
+            if (GraczRozwoj.dynamit_pkt >= GraczRozwoj.dynamit_bonus2)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 70, 70, 128);
@@ -282,7 +282,7 @@ public class zmien : UnityEngine.MonoBehaviour
             else
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus2.gameObject.guiTexture.texture = this.bonusPytanie;
 
-            if (GraczRozwoj.dynamit_pkt >= GraczRozwoj.zycie_bonus3)
+            if (GraczRozwoj.dynamit_pkt >= GraczRozwoj.dynamit_bonus3)
             {
                 ((rozmiescBonusy)this.GetComponent(typeof(rozmiescBonusy))).bonus3.gameObject.guiTexture.texture = this.bonusMorda;
                 this.guiTexture.color = new UnityEngine.Color32(128, 30, 30, 128);
