@@ -31,22 +31,22 @@ public class mob_Suicider : MonoBehaviour {
         Vector3 pos = transform.position;
         Instantiate(wybuch, pos + new Vector3(0, 0, 0), Quaternion.identity); //efekt
         wZasiegu = Physics.OverlapSphere(pos, zasiegObrazen, maskTerenGracz);
-        foreach (Collider player in wZasiegu)
+        foreach (Collider trafiony in wZasiegu)
         {
-            float odlegl = 1 - (Vector3.Distance(player.transform.position, pos) / zasiegObrazen); //odleglosc od centrum wybuchu na bazie obraÅ¼eÅ„
+            float odlegl = 1 - (Vector3.Distance(trafiony.transform.position, pos) / zasiegObrazen); //odleglosc od centrum wybuchu na bazie obraÅ¼eÅ„
             if (odlegl > 0)
             {
-                if (player.tag == "Player")
+                if (trafiony.tag == "Player")
                 {
                     //gracz
-                    healthBarPijaki playerHealth = (healthBarPijaki)player.gameObject.GetComponent(typeof(healthBarPijaki));
+                    healthBarPijaki playerHealth = (healthBarPijaki)trafiony.gameObject.GetComponent(typeof(healthBarPijaki));
                     playerHealth.odejmijZycie(obrazenia * odlegl);
                 }
                 else
                 {
                     //wrog
-                    zycieTilesa mobHealth = (zycieTilesa)player.gameObject.GetComponent(typeof(zycieTilesa));
-                    mobHealth.StartCoroutine(mobHealth.odejmijZycie(obrazenia * odlegl, "dynamit"));
+                    zycieTilesa zycieTilesaSkrypt = (zycieTilesa)trafiony.gameObject.GetComponent(typeof(zycieTilesa));
+                    zycieTilesaSkrypt.StartCoroutine(zycieTilesaSkrypt.odejmijZycie(obrazenia * odlegl, "dynamit"));
                 }
             }
         }

@@ -8,14 +8,14 @@ public class mob_bomb : MonoBehaviour {
     public Camera kamera;
     public float silaTrzesienia=0.15f;
     public float czasTrzesienia=0.2f;
-    private LayerMask maskMoby;
+    private LayerMask maskTerenGracz;
     public Collider[] mobyWZasiegu;
     public float zasiegObrazen = 2, obrazenia = 12; //damage
 
     void Awake()
     {
         kamera = GameObject.FindWithTag("MainCamera").camera;
-        maskMoby = 1 << 11 | 1 << 9;
+        maskTerenGracz = 1 << 11 | 1 << 9;
         Destroy(gameObject, 11);
     }
 
@@ -26,20 +26,20 @@ public class mob_bomb : MonoBehaviour {
             Vector3 pos = transform.position;
             //odpalanie wybuchu
             Instantiate(explosionPrefab, pos + new Vector3(0, 0.2f, 0), Quaternion.identity);
-            mobyWZasiegu = Physics.OverlapSphere(pos, zasiegObrazen, maskMoby);
-            foreach (Collider mob in mobyWZasiegu)
+            mobyWZasiegu = Physics.OverlapSphere(pos, zasiegObrazen, maskTerenGracz);
+            foreach (Collider trafiony in mobyWZasiegu)
             {
-                float odlegl = 1 - (Vector3.Distance(mob.transform.position, pos) / zasiegObrazen);
+                float odlegl = 1 - (Vector3.Distance(trafiony.transform.position, pos) / zasiegObrazen);
                 if (odlegl > 0)
                 {
-                    if (mob && mob.tag != "Player")
+                    if (trafiony && trafiony.tag != "Player")
                     {
-                        zycieTilesa mobHealth = (zycieTilesa)mob.gameObject.GetComponent(typeof(zycieTilesa));
-                        mobHealth.StartCoroutine(mobHealth.odejmijZycie(obrazenia * odlegl, "bombaMoba"));
+                        zycieTilesa zycieTilesaSkrypt = (zycieTilesa)trafiony.gameObject.GetComponent(typeof(zycieTilesa));
+                        zycieTilesaSkrypt.StartCoroutine(zycieTilesaSkrypt.odejmijZycie(obrazenia * odlegl, "bombaMoba"));
                     }
-                    if (mob.tag == "Player")
+                    if (trafiony.tag == "Player")
                     {
-                        healthBarPijaki gracz = (healthBarPijaki)mob.gameObject.GetComponent(typeof(healthBarPijaki));
+                        healthBarPijaki gracz = (healthBarPijaki)trafiony.gameObject.GetComponent(typeof(healthBarPijaki));
                         gracz.odejmijZycie(obrazenia * odlegl);
                     }
                 }
