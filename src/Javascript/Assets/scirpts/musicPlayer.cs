@@ -80,24 +80,24 @@ public class musicPlayer : MonoBehaviour
 	public void ZmienMuzyke(string naCo)
 	{
 		zmiana = true;
-		AudioClip aktualnaMuzykaAS = null;
+		AudioClip nowaMuzyka = null;
 
 		if (naCo == "bos")
 		{
-			aktualnaMuzykaAS = muzykaBos;
+			nowaMuzyka = muzykaBos;
 		}
 		else if (naCo == "main")
 		{
-			aktualnaMuzykaAS = muzykaMain;
+			nowaMuzyka = muzykaMain;
 		}
 		else if (naCo == "random")
 		{
-			aktualnaMuzykaAS = muzyki[Random.Range(0, muzyki.Length)];
+			nowaMuzyka = muzyki[Random.Range(0, muzyki.Length)];
 		}
 
 		if (grajPierwszy == true)
-			audioS1.clip = aktualnaMuzykaAS;
-		else audioS2.clip = aktualnaMuzykaAS;
+			audioS1.clip = nowaMuzyka;
+		else audioS2.clip = nowaMuzyka;
 
 		czasZmianyMuzyki = Time.time;
 	}

@@ -18,12 +18,12 @@ public class obracaj : MonoBehaviour
 		Vector3 katy = transform.localEulerAngles;
 		katy.z = rotacja;
 		transform.localEulerAngles = katy;
-		float g = (50 + (10 * Mathf.Sin(Time.time * 0.5f)));
+		float rozmiar = (50 + (10 * Mathf.Sin(Time.time * 0.5f)));
 		Vector3 skala = transform.localScale;
-		skala.x = g;
+		skala.x = rozmiar;
 		transform.localScale = skala;
 		skala = transform.localScale;
-		skala.y = g;
+		skala.y = rozmiar;
 		transform.localScale = skala;
 	}
 }
