@@ -2,7 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class aiFallow : MonoBehaviour{
-#pragma warning disable 0108
 	Transform target;
 	public float moveSpeed = 2;
 	public float rotationSpeed = 2;
@@ -24,8 +23,8 @@ public class aiFallow : MonoBehaviour{
 	
 	public virtual void Start () {
 		myMask = 2048;
-		target = (GameObject.FindWithTag("Player") as GameObject).transform;
-		InvokeRepeating("PatrzNaPrzod", ((float) 0), 0.4f);
+		target = GameObject.FindWithTag("Player").transform;
+		InvokeRepeating("PatrzNaPrzod", 0, 0.4f);
 	}
 	
 	public virtual void Update () {
@@ -36,7 +35,7 @@ public class aiFallow : MonoBehaviour{
 	}
 	
 	public virtual void PatrzNaPrzod () {
-		if((Physics.Raycast(((Vector3)((transform.position + new Vector3((float) 0, wysokoscPatrzenia, (float) 0)))), (transform.forward), dlugoscPatrzenia, myMask))){
+		if((Physics.Raycast(transform.position + new Vector3(0, wysokoscPatrzenia, 0), (transform.forward), dlugoscPatrzenia, myMask))){
 			skacze = true;
 			(transform.rigidbody).AddForce(Vector3.up * mocSkoku, ForceMode.Impulse);
 		}

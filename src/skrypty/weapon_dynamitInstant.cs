@@ -50,10 +50,10 @@ using UnityEngine;
 			return;
 
 		cel.transform.position = p;
-		var r = cel.transform.position.y + 0.1f;
-		var x = cel.transform.position;
-		x.y = r;
-		cel.transform.position = x;
+		var wysokoscCelu = cel.transform.position.y + 0.1f;
+		var pozycjaCelu = cel.transform.position;
+		pozycjaCelu.y = wysokoscCelu;
+		cel.transform.position = pozycjaCelu;
 		
 
 		
@@ -112,7 +112,7 @@ using UnityEngine;
 		var ray = Camera.main.ScreenPointToRay(screenPoint);
 		
 		var hit = new RaycastHit();
-		if (!Physics.Raycast(((Component)kamera).transform.position, ray.direction, out hit, Mathf.Infinity,maska))
+		if (!Physics.Raycast(kamera.transform.position, ray.direction, out hit, Mathf.Infinity,maska))
 			return new Vector3(666, 666, 666);
 		
 		return hit.point;
